@@ -1,0 +1,89 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Ink;
+using System.Windows.Media;
+using System.Windows.Media.Animation;
+
+using System.Windows.Browser;
+
+namespace Sirius.UI
+{
+    public partial class TextShadow : UserControl
+    {
+        /// <summary>
+        /// A dependency property, so it can be set from XAML or bound. Every change rebuilds both
+        /// text blocks through the callback.
+        /// </summary>
+        public static readonly DependencyProperty TextProperty = DependencyProperty.Register(
+            "Text", typeof(string), typeof(TextShadow),
+            new PropertyMetadata(OnPropertyChangedCallback));
+
+        public string Text
+        {
+            get
+            {
+                return (string)GetValue(TextProperty);
+            }
+            set
+            {
+                SetValue(TextProperty, value);
+            }
+        }
+
+        /// <summary>
+        /// This sets only the front text block's colour. The shadow block keeps its own foreground.
+        /// </summary>
+        public System.Windows.Media.Brush TextColor
+        {
+            get
+            {
+                return textBlock.Foreground;
+            }
+            set
+            {
+                textBlock.Foreground = value;
+            }
+        }
+
+        private static void OnPropertyChangedCallback(DependencyObject obj, DependencyPropertyChangedEventArgs args)
+        {
+            TextShadow control = (TextShadow)obj;
+            control.SetTextBox(args.NewValue.ToString());
+        }
+
+        internal void SetTextBox(string _text)
+        {
+            int i = 0;
+            // Each '|' starts a new line. For example, "One|Two" gives two runs with one line
+            // break between them. Text with no '|' gives a single run.
+            string[] _subs = _text.Split(new char[] { '|' });
+            // Both blocks are cleared and refilled together so the shadow always matches the
+            // visible text line for line.
+            textBlock.Inlines.Clear();
+            textShadow.Inlines.Clear();
+            foreach (string _sub in _subs)
+            {
+                Run newRun = new Run();
+                Run shadowRun = new Run();
+                newRun.Text = _sub;
+                shadowRun.Text = _sub;
+                textBlock.Inlines.Add(newRun);
+                textShadow.Inlines.Add(shadowRun);
+                // No break goes after the last piece, so the text never ends with a blank line.
+                if (i != _subs.Length - 1)
+                {
+                    textBlock.Inlines.Add(new LineBreak());
+                    textShadow.Inlines.Add(new LineBreak());
+                }
+                i++;
+            }
+        }
+        public TextShadow()
+        {
+            // Required to initialize variables
+            InitializeComponent();
+        }
+    }
+}

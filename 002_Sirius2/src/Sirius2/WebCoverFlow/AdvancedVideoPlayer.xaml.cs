@@ -1,0 +1,89 @@
+using Sirius.UI;
+using NorroRa.Silverlight.WebAqua;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media.Animation;
+
+namespace Sirius2.WebCoverFlow
+{
+    public partial class AdvancedVideoPlayer : UserControl
+    {
+        NorroRa.Silverlight.WebAqua.WebCoverFlow _coverFlowNavigator;
+        NorroRa.Silverlight.WebAqua.WebCoverFlow _coverFlowPlayer;
+
+        bool _navigatorCollapsed;
+
+        public AdvancedVideoPlayer()
+        {
+            InitializeComponent();
+            // These indexes depend on the child order in the XAML. A different control at either
+            // index leaves the field null.
+            _coverFlowNavigator = LayoutRoot.Children[2] as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            _coverFlowPlayer = LayoutRoot.Children[0] as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+
+            _coverFlowNavigator.ItemsSource = BindingManager.GetLargeVideoList();
+        }
+
+        private void UserControl_Loaded(object sender, RoutedEventArgs e)
+        {
+
+        }
+
+        private void Grid_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+            if (_navigatorCollapsed == false)
+            {
+                _coverFlowNavigator.Collapse();
+                CollapseAnimation.Begin();
+                // The row is zeroed only once the animation has finished, so the strip is not cut
+                // off while it is still animating.
+                CollapseAnimation.Completed += (sender2, e2) =>
+                {
+                    GridLength rowHeight = new GridLength(0);
+                    LayoutRoot.RowDefinitions[1].SetValue(RowDefinition.HeightProperty, rowHeight);
+                };
+
+                CollapseButton.Text = "5";
+                
+                _navigatorCollapsed = true;
+            }
+            else
+            {
+                ExpandAnimation.Begin();
+                // The row is restored at once so the expand animation has 208 pixels of room to
+                // play into.
+                GridLength rowHeight = new GridLength(208);
+                LayoutRoot.RowDefinitions[1].SetValue(RowDefinition.HeightProperty, rowHeight);
+
+                CollapseButton.Text = "6";
+                
+                _navigatorCollapsed = false;
+            }
+        }
+
+        private void webCoverFlow_ActiveItemDoubleClick(object sender, WebCoverFlowItemEventArgs e)
+        {
+            List<CoverFlowVideo> list = BindingManager.GetLargeVideoList();
+            // Single throws unless exactly one video in the list has the selected cover's title,
+            // so video names must be unique.
+            CoverFlowVideo sequence = list.Where(video => video.Name == _coverFlowNavigator.GetSelectedItem().Title).Single();
+
+            // The player must already hold at least one item. Its first item is reused for each
+            // chosen video.
+            WebCoverFlowItem coverFlowItem = _coverFlowPlayer.Items[0];
+            coverFlowItem.VideoSource = sequence.VideoSource;
+            coverFlowItem.Title = sequence.Name;
+            coverFlowItem.SubTitle = sequence.SubTitle;
+            coverFlowItem.MediaType = WebCoverFlowMediaType.Video;
+            _coverFlowPlayer.RefreshUIElement();
+
+            _coverFlowPlayer.Flow(true); Utility.SetTimeout((sender2, e2) => 
+            {
+                _coverFlowPlayer.PlayVideo();
+            }, 1);
+        }
+    }
+}
