@@ -493,9 +493,10 @@ namespace NET20InstallUtility
             }
             catch { }
 
-            // Line breaks are swapped for <br/> because the whole report travels in an HTTP header
-            // value, and WebClient rejects header values that contain CR or LF characters.
-            messageContent = messageContent.Replace("\r\n", "<br/>");
+            // Line breaks, CR LF or a lone LF as in the config's messages, are swapped for <br/>
+            // because the whole report travels in an HTTP header value, and WebClient rejects
+            // header values that contain CR or LF characters.
+            messageContent = messageContent.Replace("\r\n", "<br/>").Replace("\n", "<br/>");
             //Start Register
             WebClient c = new WebClient();
             c.Headers.Add("UserAgent", "Intersoft Installer");

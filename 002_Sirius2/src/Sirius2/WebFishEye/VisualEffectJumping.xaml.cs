@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Browser;
 using System.Windows.Resources;
 
-using NorroRa.WebAqua;
+using NorroRa.Silverlight.WebAqua;
 using Sirius2.Classes;
 
 namespace Sirius2.WebFishEye

@@ -1,0 +1,11 @@
+namespace NET20InstallUtility
+{
+    /// <summary>
+    /// The Visual Studio versions whose toolbox a ToolBoxInstallation is made for.
+    /// </summary>
+    internal enum VisualStudio
+    {
+        VS2005,
+        VS2008
+    }
+}
