@@ -16,6 +16,7 @@ namespace Sirius2.WebCoverFlow
                 video => new CoverFlowVideo
                 {
                     Name = video.Attribute("Name").Value,
+                    Title = video.Attribute("Name").Value,
                     ImageSource = video.Attribute("Source").Value,
                     Kind = video.Attribute("Kind").Value,
                     LastModified = video.Attribute("LastModified").Value,

@@ -17,7 +17,7 @@ namespace Sirius2.WebFishEye
         
         public object GetMainControlObject()
         {
-        	// Children[0] is the Image declared first in LayoutRoot; reordering the XAML changes
+        	// Children[0] is the WebFishEye declared first in LayoutRoot; reordering the XAML changes
         	// what's returned.
         	return LayoutRoot.Children[0];
         }
