@@ -28,25 +28,8 @@ public class InstallerTests
         int port = ((IPEndPoint)free.LocalEndpoint).Port;
         free.Stop();
         Process.Start(Path.Combine(Shared.Root, "stubs", "report-service"), port + " " + Reports);
-        AppDomain.CurrentDomain.DomainUnload += (sender, e) => KillReportService(port);
+        AppDomain.CurrentDomain.DomainUnload += (sender, e) => Shared.Kill("report-service\0" + port + "\0");
         Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
-    }
-
-    static void KillReportService(int port)
-    {
-        foreach (Process process in Process.GetProcesses())
-        {
-            try
-            {
-                if (File.ReadAllText("/proc/" + process.Id + "/cmdline").Contains("report-service\0" + port + "\0"))
-                {
-                    process.Kill();
-                }
-            }
-            catch (Exception)
-            {
-            }
-        }
     }
 
     static string InstallDir(bool withDocumentation)

@@ -34,26 +34,8 @@ public class LauncherTests
         string output = await browsed;
 
         Match url = Regex.Match(output, @"browser: http://localhost:(\d+)/NorroRa\.Silverlight\.Samples: 200 OK\nLive samples$");
-        KillServer(url.Groups[1].Value);
+        Shared.Kill("WebDev.WebServer.EXE\0/port:" + url.Groups[1].Value + "\0");
         Assert.True(url.Success, output);
-    }
-
-    static void KillServer(string port)
-    {
-        foreach (string process in Directory.GetDirectories("/proc"))
-        {
-            try
-            {
-                string commandLine = File.ReadAllText(Path.Combine(process, "cmdline"));
-                if (commandLine.Contains("WebDev.WebServer.EXE") && commandLine.Contains("/port:" + port + "\0"))
-                {
-                    Process.GetProcessById(int.Parse(Path.GetFileName(process))).Kill();
-                }
-            }
-            catch (IOException)
-            {
-            }
-        }
     }
 
     [Fact]

@@ -20,6 +20,24 @@ static class Shared
         return folder;
     }
 
+    // Kills the processes whose command line, its arguments joined by NUL, holds the text.
+    public static void Kill(string commandLine)
+    {
+        foreach (string process in Directory.GetDirectories("/proc"))
+        {
+            try
+            {
+                if (File.ReadAllText(Path.Combine(process, "cmdline")).Contains(commandLine))
+                {
+                    System.Diagnostics.Process.GetProcessById(int.Parse(Path.GetFileName(process))).Kill();
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+
     // Runs the entry point of a program built beside the tests.
     public static void RunProgram(string file, params string[] args)
     {
