@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -79,8 +78,8 @@ public class InstallerTests
     // Selects the step's row as a click on it does.
     static void SelectStep(Form form)
     {
-        DataGridView grid = (DataGridView)form.Controls.Find("_listActionGridView", true)[0];
-        grid.CurrentCell = grid.Rows[0].Cells[1];
+        DataGridViewRow row = StepRow(form);
+        row.DataGridView.CurrentCell = row.Cells[1];
     }
 
     static readonly string MainDir = Path.Combine(Shared.Root, "003_NET20InstallUtility");
