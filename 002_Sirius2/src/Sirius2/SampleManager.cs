@@ -140,9 +140,11 @@ namespace Sirius2
 
             // The markup path joins the owner component's Name, not its Folder, with Url.
             var resourceStream = Sirius.UI.Utility.GetResourceStream("Samples/" + sample.OwnerComponent.Name + "/" + sample.Url);
-            var reader = new StreamReader(resourceStream);
-            var content = reader.ReadToEnd();
-            sampleNavigator.XamlSource.Text = content;
+            using (var reader = new StreamReader(resourceStream))
+            {
+                var content = reader.ReadToEnd();
+                sampleNavigator.XamlSource.Text = content;
+            }
         }
 
         /// <summary>

@@ -32,6 +32,10 @@ namespace WelreDex
 
             rootPage = Application.Current.RootVisual as Page;
 
+            // A sample without options leaves the panel empty, and there is nothing to show.
+            if (rootPage.OptionManager.Children.Count == 0)
+                return;
+
             controlOptions = rootPage.OptionManager.Children[0] as ISampleOptions;
 
             // Loads the sample's current settings first, so the panel opens showing them.

@@ -41,8 +41,10 @@ namespace Sirius.UI
                         // The resource name is read from the value's UriSource property by
                         // reflection. A value without that property throws here.
                         string streamName = value.GetType().GetProperty("UriSource").GetValue(value, null).ToString();
-                        System.IO.Stream stream = Utility.GetResourceStream(streamName);
-                        bitmapImage.SetSource(stream);
+                        using (System.IO.Stream stream = Utility.GetResourceStream(streamName))
+                        {
+                            bitmapImage.SetSource(stream);
+                        }
                         this.ImageElement.Source = bitmapImage;
                     }
                     else

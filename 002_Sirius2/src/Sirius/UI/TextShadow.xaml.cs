@@ -50,7 +50,8 @@ namespace Sirius.UI
         private static void OnPropertyChangedCallback(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
             TextShadow control = (TextShadow)obj;
-            control.SetTextBox(args.NewValue.ToString());
+            // A null value gives an empty string, which clears both blocks.
+            control.SetTextBox(Convert.ToString(args.NewValue));
         }
 
         internal void SetTextBox(string _text)

@@ -25,6 +25,16 @@ namespace Sirius2.WebCoverFlow
             _coverFlowPlayer = LayoutRoot.Children[0] as NorroRa.Silverlight.WebAqua.WebCoverFlow;
 
             _coverFlowNavigator.ItemsSource = BindingManager.GetLargeVideoList();
+            // The row is zeroed only once the collapse animation has finished, so the strip is not
+            // cut off while it is still animating, and not at all if it was expanded meanwhile.
+            CollapseAnimation.Completed += (sender2, e2) =>
+            {
+                if (_navigatorCollapsed)
+                {
+                    GridLength rowHeight = new GridLength(0);
+                    LayoutRoot.RowDefinitions[1].SetValue(RowDefinition.HeightProperty, rowHeight);
+                }
+            };
         }
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
@@ -38,13 +48,6 @@ namespace Sirius2.WebCoverFlow
             {
                 _coverFlowNavigator.Collapse();
                 CollapseAnimation.Begin();
-                // The row is zeroed only once the animation has finished, so the strip is not cut
-                // off while it is still animating.
-                CollapseAnimation.Completed += (sender2, e2) =>
-                {
-                    GridLength rowHeight = new GridLength(0);
-                    LayoutRoot.RowDefinitions[1].SetValue(RowDefinition.HeightProperty, rowHeight);
-                };
 
                 CollapseButton.Text = "5";
                 

@@ -292,10 +292,10 @@ namespace Sirius2.WebCoverFlow
             NorroRa.Silverlight.WebAqua.WebCoverFlow MyWebCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
 
             // Tag is the only state that survives between openings of this panel. Null means
-            // nothing was applied yet or the panel was reset. This branch then selects the default
-            // radio button and rebuilds the default brushes, and it returns early so the string
-            // checks below are skipped.
-            if (MyWebCoverFlow.Tag == null)
+            // nothing was applied yet or the panel was reset, and "Default" means the Default theme
+            // was applied. This branch then selects the default radio button and rebuilds the
+            // default brushes, and it returns early so the string checks below are skipped.
+            if (MyWebCoverFlow.Tag == null || MyWebCoverFlow.Tag as string == "Default")
             {
                 rdoDefault.IsChecked = true;
                 // These values must stay in step with the Default branch of OnApply. OnLoad

@@ -86,8 +86,9 @@ namespace Sirius2.WebCoverFlow
             NorroRa.Silverlight.WebAqua.WebCoverFlow webCover = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
             this.sldTotalFocusItem.Value = (double)webCover.TotalFocusItem;
             // A null Tag means the defaults are in place, either never applied or just reset.
-            // Border1 is selected and its white border is put back on the control.
-            if (webCover.Tag == null)
+            // Border1 is selected and its white border is put back on the control, as for a
+            // stored "Border1".
+            if (webCover.Tag == null || webCover.Tag as string == "Border1")
             {
                 this.rdoBorder1.IsChecked = true;
                 Border border = new Border();
@@ -99,8 +100,6 @@ namespace Sirius2.WebCoverFlow
             else
             {
                 string tag = webCover.Tag as string;
-                // "Border1" has no branch here, so the radio buttons and the control's border are
-                // left as they stand.
                 if (tag == "None")
                 {
                     this.rdoNone.IsChecked = true;

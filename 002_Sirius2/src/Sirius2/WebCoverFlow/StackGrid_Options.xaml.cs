@@ -113,7 +113,9 @@ namespace Sirius2.WebFishEye
                 else if (rdoGlobalHorizontal.IsChecked.Value)
                     fl.FlippingEffectMode = WebFishEyeFlippingMode.Horizontal;
 
-                if (rdoIndividualYes.IsChecked.Value)
+                if (rdoIndividualDefaultEnable.IsChecked.Value)
+                    bt.FlippingEffectEnabled = WebFishEyeBooleanValue.Default;
+                else if (rdoIndividualYes.IsChecked.Value)
                     bt.FlippingEffectEnabled = WebFishEyeBooleanValue.True;
                 else if (rdoIndividualNo.IsChecked.Value)
                     bt.FlippingEffectEnabled = WebFishEyeBooleanValue.False;
@@ -172,7 +174,7 @@ namespace Sirius2.WebFishEye
             switch (bt.FlippingEffectEnabled)
             {
                 case WebFishEyeBooleanValue.Default:
-                    rdoIndividualDefault.IsChecked = true;
+                    rdoIndividualDefaultEnable.IsChecked = true;
                     break;
 
                 case WebFishEyeBooleanValue.True:
@@ -183,9 +185,12 @@ namespace Sirius2.WebFishEye
                     rdoIndividualNo.IsChecked = true;
                     break;
             }
-            // A button mode of Default checks no individual mode radio here.
             switch (bt.FlippingEffectMode)
             {
+                case WebFishEyeFlippingMode.Default:
+                    rdoIndividualDefault.IsChecked = true;
+                    break;
+
                 case WebFishEyeFlippingMode.Horizontal:
                     rdoIndividualHorizontal.IsChecked = true;
                     break;

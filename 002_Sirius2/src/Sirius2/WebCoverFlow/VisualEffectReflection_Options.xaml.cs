@@ -88,9 +88,9 @@ namespace Sirius2.WebCoverFlow
             // OnLoad rebuilds the brush from Tag, so the brush code here must stay in step with
             // OnApply.
             sldReflectionGap.Value = _WebCoverFlow.ReflectionGap;
-            // A null Tag means the default preset. A non-string or unknown Tag leaves the radios
-            // and the brush unchanged.
-            if(_WebCoverFlow.Tag == null)
+            // A null or "Default" Tag means the default preset. A non-string or unknown Tag leaves
+            // the radios and the brush unchanged.
+            if(_WebCoverFlow.Tag == null || _WebCoverFlow.Tag as string == "Default")
             {
                 rdoSampleDefault.IsChecked = true;
                 _WebCoverFlow.ItemReflection = NorroRa.Silverlight.WebAqua.WebCoverFlow.GetInitializeReflectionSettings();

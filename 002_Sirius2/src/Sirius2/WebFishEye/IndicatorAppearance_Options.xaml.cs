@@ -245,14 +245,18 @@ namespace Sirius2.WebFishEye
 			}
 			else
 			{
-				// The Tag is expected to be the two-element string array written by OnApply.
-				// "None" and "Blue Circle" have no branch, so those cases leave the radios and the
-				// control unchanged.
+				// The Tag is expected to be the two-element string array written by OnApply. A
+				// null slot, from a group with no radio checked, leaves that group unchanged.
 				var str = webFishEye.Tag as string[];
 				var globalTemplate = str[0];
 				var globalImage = str[1];
 
-				if (globalTemplate == "Template1")
+				if (globalTemplate == "None")
+				{
+					webFishEye.IndicatorTemplate = null;
+					this.rdoGlobalNone.IsChecked = true;
+				}
+				else if (globalTemplate == "Template1")
 				{
 					DataTemplate tempTemplate = this.Resources["Template1"] as DataTemplate;
 					webFishEye.IndicatorTemplate = tempTemplate;
@@ -265,7 +269,13 @@ namespace Sirius2.WebFishEye
 					this.rdoGlobalTemplate2.IsChecked = true;
 				}
 
-				if (globalImage == "Blue Triangle")
+				if (globalImage == "Blue Circle")
+				{
+					var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
+					webFishEye.IndicatorSource = image;
+					this.rdoGlobalBlueCircle.IsChecked = true;
+				}
+				else if (globalImage == "Blue Triangle")
 				{
 					var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Triangle.png", UriKind.Relative));
 					webFishEye.IndicatorSource = image;
@@ -310,6 +320,9 @@ namespace Sirius2.WebFishEye
 
 			switch (webFishEyeButton.IndicatorMode)
 			{
+				case WebFishEyeIndicatorMode.Default:
+					this.rdoIndividualDefaultMode.IsChecked = true;
+					break;
 				case WebFishEyeIndicatorMode.Image:
 					this.rdoIndividualImage.IsChecked = true;
 					break;
@@ -335,7 +348,12 @@ namespace Sirius2.WebFishEye
 				var individualTemplate = str[0];
 				var individualImage = str[1];
 
-				if (individualTemplate == "Template1")
+				if (individualTemplate == "None")
+				{
+					webFishEyeButton.IndicatorTemplate = null;
+					this.rdoIndividualNone.IsChecked = true;
+				}
+				else if (individualTemplate == "Template1")
 				{
 					DataTemplate tempTemplate = this.Resources["Template1"] as DataTemplate;
 					webFishEyeButton.IndicatorTemplate = tempTemplate;
@@ -348,7 +366,13 @@ namespace Sirius2.WebFishEye
 					this.rdoIndividualTemplate2.IsChecked = true;
 				}
 
-				if (individualImage == "Blue Triangle")
+				if (individualImage == "Blue Circle")
+				{
+					var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
+					webFishEyeButton.IndicatorSource = image;
+					this.rdoIndividualBlueCircle.IsChecked = true;
+				}
+				else if (individualImage == "Blue Triangle")
 				{
 					var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Triangle.png", UriKind.Relative));
 					webFishEyeButton.IndicatorSource = image;

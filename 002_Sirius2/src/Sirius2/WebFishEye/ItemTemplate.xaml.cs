@@ -29,6 +29,10 @@ namespace Sirius2.WebFishEye
                 _fishEye.ButtonsSource = BindingManager.GetEmployees();
                 DetailForm.Visibility = System.Windows.Visibility.Collapsed;
             }
+            OpenAnimation.Completed += (s2,e2) =>
+            {
+                PasswordElement.TextBoxElement.Focus();
+            };
         }
 
         private void WebFishEye_ItemDataBind(object sender, NorroRa.Silverlight.WebAqua.WebFishEyeButtonEventArgs e)
@@ -46,10 +50,6 @@ namespace Sirius2.WebFishEye
             AddressText.Text = employee.Address;
             DetailForm.Visibility = System.Windows.Visibility.Visible;
             OpenAnimation.Begin();
-            OpenAnimation.Completed += (s2,e2) =>
-            {
-                PasswordElement.TextBoxElement.Focus();
-            };
         }
 
         private void FlatButton_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)

@@ -214,8 +214,9 @@ namespace Sirius2.WebFishEye
 			sldIndividualPosition.Value = Btn.TooltipPosition ;
 
 			// A null Tag means no style has been recorded yet, so the panel selects Sirius 2 and
-			// also builds and assigns that style to the bar itself, not just the radio button.
-			if ( Ctrl.Tag == null )
+			// also builds and assigns that style to the bar itself, not just the radio button. A
+			// recorded Sirius 2 style is restored the same way.
+			if ( Ctrl.Tag == null || Ctrl.Tag as string == "Sirius 2" )
 			{
 				rdoGlobalSirius2.IsChecked = true ;
 				TextBlock T1 = new TextBlock()
@@ -279,7 +280,7 @@ namespace Sirius2.WebFishEye
 				}
 			}
 
-			if ( Btn.Tag == null )
+			if ( Btn.Tag == null || Btn.Tag as string == "Sirius 2" )
 			{
 				rdoIndividualSirius2.IsChecked = true ;
 				TextBlock T1 = new TextBlock()

@@ -60,7 +60,9 @@ namespace Sirius2.WebFishEye
                 else
                     fish.CustomEffectName = "CustomEffect3";
 
-                if (rdoIndividualYes.IsChecked.Value == true)
+                if (rdoIndividualDefaultEnable.IsChecked.Value == true)
+                    button.CustomEffectEnabled = WebFishEyeBooleanValue.Default;
+                else if (rdoIndividualYes.IsChecked.Value == true)
                     button.CustomEffectEnabled = WebFishEyeBooleanValue.True;
                 else if (rdoIndividualNo.IsChecked.Value == true)
                     button.CustomEffectEnabled = WebFishEyeBooleanValue.False;

@@ -68,7 +68,11 @@ namespace Sirius2.WebFishEye
                 }
 
 
-                if (rdoIndividualYes.IsChecked.Value)
+                if (rdoIndividualDefaultEnable.IsChecked.Value)
+                {
+                    CurrentWebFishEyeButton.JumpingEffectEnabled = WebFishEyeBooleanValue.Default;
+                }
+                else if (rdoIndividualYes.IsChecked.Value)
                 {
                     CurrentWebFishEyeButton.JumpingEffectEnabled = WebFishEyeBooleanValue.Yes;
                 }

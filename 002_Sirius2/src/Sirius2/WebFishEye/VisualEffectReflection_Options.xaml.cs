@@ -121,8 +121,8 @@ namespace Sirius2.WebFishEye
 
 
             
-            // A null Tag means the default style, which is what OnReset leaves.
-            if (webFishEye.Tag == null)
+            // A null Tag, which is what OnReset leaves, or a "Default" Tag means the default style.
+            if (webFishEye.Tag == null || webFishEye.Tag as string == "Default")
             {
                 rdoSampleDefault.IsChecked = true;
                 webFishEye.ButtonReflection = NorroRa.Silverlight.ImageReflector.GetInitializeReflectionSettings(); 
