@@ -22,13 +22,19 @@ public class InstallerTests
         Environment.SetEnvironmentVariable("PATH", Path.Combine(Shared.Root, "stubs") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
         Environment.SetEnvironmentVariable("HELP2_CATALOGUE", Catalogue);
 
+        int port = FreePort();
+        Process.Start(Path.Combine(Shared.Root, "stubs", "report-service"), port + " " + Reports);
+        AppDomain.CurrentDomain.DomainUnload += (sender, e) => Shared.Kill("report-service\0" + port + "\0");
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
+    }
+
+    static int FreePort()
+    {
         TcpListener free = new TcpListener(IPAddress.Loopback, 0);
         free.Start();
         int port = ((IPEndPoint)free.LocalEndpoint).Port;
         free.Stop();
-        Process.Start(Path.Combine(Shared.Root, "stubs", "report-service"), port + " " + Reports);
-        AppDomain.CurrentDomain.DomainUnload += (sender, e) => Shared.Kill("report-service\0" + port + "\0");
-        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
+        return port;
     }
 
     static string InstallDir(bool withDocumentation)
@@ -150,6 +156,33 @@ public class InstallerTests
         Assert.Contains("<br/>The samples documentation could not be registered with the help system.<br/>Check that", report);
         Assert.Contains("WebUI.Samples.HxS' of title 'WebUI.Samples.Reference' was not found.<br/>=====", report);
         Assert.Single(File.ReadAllLines(Reports));
+    }
+
+    [Fact]
+    public void SendErrorReportThatFailsIsNotShownAsSent()
+    {
+        IWebProxy proxy = WebRequest.DefaultWebProxy;
+        // Nothing listens there, as when the network is down.
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + FreePort());
+        List<string> dialogs;
+        bool sendEnabled = false;
+        try
+        {
+            Run(InstallDir(false), MainDir, f =>
+            {
+                SelectStep(f);
+                Button send = (Button)f.Controls.Find("_sendButton", true)[0];
+                send.PerformClick();
+                sendEnabled = send.Enabled;
+            }, out dialogs);
+        }
+        finally
+        {
+            WebRequest.DefaultWebProxy = proxy;
+        }
+
+        Assert.StartsWith(": System.Net.WebException", Assert.Single(dialogs));
+        Assert.True(sendEnabled);
     }
 
     [Fact]

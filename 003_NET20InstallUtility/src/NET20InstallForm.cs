@@ -463,11 +463,7 @@ namespace NET20InstallUtility
                     {
                         ErrorHandler errHandler = exceptionObject.Data["errorDetails"] as ErrorHandler;
 
-                        object errorMessage = exceptionObject.Data["Error Details :"];
-                        if (errorMessage != null)
-                        {
-                            messageBuilder.AppendLine(errorMessage.ToString());
-                        }
+                        messageBuilder.AppendLine("Error Details :");
                         foreach (ErrorDefinition errorObject in errHandler.ErrorCollection)
                         {
                             messageBuilder.AppendLine(errorObject.ErrorMessage);
@@ -514,6 +510,7 @@ namespace NET20InstallUtility
             {
                 MessageBox.Show(ex.ToString());
                 this._sendButton.Enabled = true;
+                return;
             }
 
 
