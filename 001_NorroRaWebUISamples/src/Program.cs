@@ -23,7 +23,7 @@ namespace NorroRa.WebUI.Samples
 
             // When the v2.0 policy key is missing on a 64-bit machine, the 32-bit registry view
             // under Wow6432Node is checked too.
-            if ((key == null) && (System.Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE").Contains("64")) == true)
+            if (key == null && Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE").Contains("64"))
             {
                 key = Registry.LocalMachine.OpenSubKey(@"Software\Wow6432Node\Microsoft\.NETFramework\policy\v2.0");
             }
@@ -36,14 +36,14 @@ namespace NorroRa.WebUI.Samples
             int port;
             // The shared DevServer 9.0 copy is preferred; the framework folder copy is the
             // fallback.
-            string path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + @"\Common Files\microsoft shared\DevServer\9.0\WebDev.WebServer.EXE";
-            if (!File.Exists(path))
+            string webServerPath = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + @"\Common Files\microsoft shared\DevServer\9.0\WebDev.WebServer.EXE";
+            if (!File.Exists(webServerPath))
             {
                 // The folder suffix comes from the first value name under the v2.0 policy key; a
                 // key with no values makes this index throw.
-                path = System.Environment.GetEnvironmentVariable("WINDIR") + "\\Microsoft.NET\\Framework\\v2.0." + key.GetValueNames()[0] + "\\WebDev.WebServer.EXE";
+                webServerPath = Environment.GetEnvironmentVariable("WINDIR") + "\\Microsoft.NET\\Framework\\v2.0." + key.GetValueNames()[0] + "\\WebDev.WebServer.EXE";
             }
-            if (!File.Exists(path))
+            if (!File.Exists(webServerPath))
             {
                 OnError();
                 return;
@@ -68,42 +68,34 @@ namespace NorroRa.WebUI.Samples
             serverPath = Path.Combine(installDir, "NorroRa.Silverlight.Samples\\WelreDex");
             serverVirtual = "/NorroRa.Silverlight.Samples";
 
-            {
-                {
-                    {
-                        Random r = new Random();
-                        Console.Write("Launching live samples '" + serverVirtual + "'...");
+            Random random = new Random();
+            Console.Write("Launching live samples '" + serverVirtual + "'...");
 
-                        // The upper bound is exclusive, so the port is 5000 to 65534, and it is
-                        // not checked for being free.
-                        port = r.Next(5000, 65535);
+            // The upper bound is exclusive, so the port is 5000 to 65534, and it is
+            // not checked for being free.
+            port = random.Next(5000, 65535);
 
-                        if (port == 80)
-                            port = r.Next(1000, 5000);
+            if (port == 80)
+                port = random.Next(1000, 5000);
 
-                        {
-                            // Start the development web server
-                            Process process = new Process();
-                            process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                            // Both paths are quoted so install folders with spaces reach the
-                            // server as one argument.
-                            process.StartInfo.Arguments = "/port:" + port + " /path:\"" + serverPath + "\" /vpath:\"" + serverVirtual + "\"";
-                            process.StartInfo.FileName = path;
-                            process.Start();
+            // Start the development web server
+            Process serverProcess = new Process();
+            serverProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+            // Both paths are quoted so install folders with spaces reach the
+            // server as one argument.
+            serverProcess.StartInfo.Arguments = "/port:" + port + " /path:\"" + serverPath + "\" /vpath:\"" + serverVirtual + "\"";
+            serverProcess.StartInfo.FileName = webServerPath;
+            serverProcess.Start();
 
-                            // The browser opens after a fixed two-second wait, with no check that
-                            // the server is listening yet.
-                            Thread.Sleep(2000);
+            // The browser opens after a fixed two-second wait, with no check that
+            // the server is listening yet.
+            Thread.Sleep(2000);
 
-                            // Open IE Website
-                            Process process1 = new Process();
-                            process1.StartInfo.Arguments = "http://localhost:" + port + serverVirtual;
-                            process1.StartInfo.FileName = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + @"\Internet Explorer\iexplore.exe";
-                            process1.Start();
-                        }
-                    }
-                }
-            }
+            // Open IE Website
+            Process browserProcess = new Process();
+            browserProcess.StartInfo.Arguments = "http://localhost:" + port + serverVirtual;
+            browserProcess.StartInfo.FileName = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + @"\Internet Explorer\iexplore.exe";
+            browserProcess.Start();
         }
     }
 }
