@@ -18,7 +18,7 @@ namespace NET20InstallUtility
         InstallerAction _action;
 
         //Form Variables
-        System.Configuration.Install.InstallContext _context;
+        InstallContext _context;
         System.Collections.IDictionary _stateSaver;
         string _installDir;
         string _net35Folder;
@@ -93,7 +93,7 @@ namespace NET20InstallUtility
 
         #region Methods
 
-        public NET20InstallForm(System.Collections.IDictionary stateSaver, System.Configuration.Install.InstallContext context
+        public NET20InstallForm(System.Collections.IDictionary stateSaver, InstallContext context
             , InstallerAction action)
         {
             Application.DoEvents();
@@ -104,7 +104,7 @@ namespace NET20InstallUtility
             // null.
             if (_context == null)
             {
-                _context = new System.Configuration.Install.InstallContext();
+                _context = new InstallContext();
             }
             InitializeComponent();
         }
@@ -483,7 +483,7 @@ namespace NET20InstallUtility
             try
             {
                 // A failure to write the local log is ignored, so the report is still sent.
-                StreamWriter sw = System.IO.File.CreateText(@"C:\Intersoft Solutions Installer\log.txt");
+                StreamWriter sw = File.CreateText(@"C:\Intersoft Solutions Installer\log.txt");
                 sw.Write(messageContent);
                 sw.Close();
             }
@@ -494,14 +494,14 @@ namespace NET20InstallUtility
             // header values that contain CR or LF characters.
             messageContent = messageContent.Replace("\r\n", "<br/>").Replace("\n", "<br/>");
             //Start Register
-            WebClient c = new WebClient();
-            c.Headers.Add("UserAgent", "Intersoft Installer");
-            c.Headers.Add("Message", messageContent);
+            WebClient client = new WebClient();
+            client.Headers.Add("UserAgent", "Intersoft Installer");
+            client.Headers.Add("Message", messageContent);
 
             string url = "http://installer-reports.example";
             try
             {
-                c.DownloadString(url + "/WebService/Reg.aspx");
+                client.DownloadString(url + "/WebService/Reg.aspx");
                 // After a request that succeeds, the button stays disabled so the same report is
                 // not sent twice.
                 this._sendButton.Enabled = false;
