@@ -27,12 +27,11 @@ namespace Sirius2.WebCoverFlow
             _coverFlowNavigator.ItemsSource = BindingManager.GetLargeVideoList();
             // The row is zeroed only once the collapse animation has finished, so the strip is not
             // cut off while it is still animating, and not at all if it was expanded meanwhile.
-            CollapseAnimation.Completed += (sender2, e2) =>
+            CollapseAnimation.Completed += (sender, e) =>
             {
                 if (_navigatorCollapsed)
                 {
-                    GridLength rowHeight = new GridLength(0);
-                    LayoutRoot.RowDefinitions[1].SetValue(RowDefinition.HeightProperty, rowHeight);
+                    LayoutRoot.RowDefinitions[1].SetValue(RowDefinition.HeightProperty, new GridLength(0));
                 }
             };
         }
@@ -44,7 +43,7 @@ namespace Sirius2.WebCoverFlow
 
         private void Grid_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            if (_navigatorCollapsed == false)
+            if (!_navigatorCollapsed)
             {
                 _coverFlowNavigator.Collapse();
                 CollapseAnimation.Begin();
@@ -58,8 +57,7 @@ namespace Sirius2.WebCoverFlow
                 ExpandAnimation.Begin();
                 // The row is restored at once so the expand animation has 208 pixels of room to
                 // play into.
-                GridLength rowHeight = new GridLength(208);
-                LayoutRoot.RowDefinitions[1].SetValue(RowDefinition.HeightProperty, rowHeight);
+                LayoutRoot.RowDefinitions[1].SetValue(RowDefinition.HeightProperty, new GridLength(208));
 
                 CollapseButton.Text = "6";
                 
@@ -72,14 +70,14 @@ namespace Sirius2.WebCoverFlow
             List<CoverFlowVideo> list = BindingManager.GetLargeVideoList();
             // Single throws unless exactly one video in the list has the selected cover's title,
             // so video names must be unique.
-            CoverFlowVideo sequence = list.Where(video => video.Name == _coverFlowNavigator.GetSelectedItem().Title).Single();
+            CoverFlowVideo selectedVideo = list.Where(video => video.Name == _coverFlowNavigator.GetSelectedItem().Title).Single();
 
             // The player must already hold at least one item. Its first item is reused for each
             // chosen video.
             WebCoverFlowItem coverFlowItem = _coverFlowPlayer.Items[0];
-            coverFlowItem.VideoSource = sequence.VideoSource;
-            coverFlowItem.Title = sequence.Name;
-            coverFlowItem.SubTitle = sequence.SubTitle;
+            coverFlowItem.VideoSource = selectedVideo.VideoSource;
+            coverFlowItem.Title = selectedVideo.Name;
+            coverFlowItem.SubTitle = selectedVideo.SubTitle;
             coverFlowItem.MediaType = WebCoverFlowMediaType.Video;
             _coverFlowPlayer.RefreshUIElement();
 

@@ -42,7 +42,7 @@ namespace Sirius2.WebCoverFlow
             // IsChecked is a bool?, so .Value throws InvalidOperationException when a radio button
             // is indeterminate. That exception lands in the catch below and OnApply returns false.
             // Branches are tested in order and the first checked button wins.
-            if (rdoDefault.IsChecked.Value == true)
+            if (rdoDefault.IsChecked.Value)
             {
                 // OnLoad compares against this Tag string when the panel is reopened, so any
                 // rename must be made in both methods.
@@ -59,7 +59,7 @@ namespace Sirius2.WebCoverFlow
                 MyGradientStop.Offset = 0;
                 // Alpha 63 is about 25% opaque (63 / 255 ≈ 0.25), so the bottom of the spread is a
                 // faint black.
-                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0); ;
+                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0);
                 GradientStop MyGradientStop2 = new GradientStop();
                 MyGradientStop2.Offset = 1;
                 MyGradientStop2.Color = Color.FromArgb(255, 90, 92, 98);
@@ -85,7 +85,7 @@ namespace Sirius2.WebCoverFlow
                 MyHoverSpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop4 = new GradientStop();
                 MyGradientStop4.Offset = 0;
-                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255); ;
+                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255);
                 GradientStop MyGradientStop5= new GradientStop();
                 MyGradientStop5.Offset = 1;
                 MyGradientStop5.Color = Color.FromArgb(255, 255, 255, 255);
@@ -98,7 +98,7 @@ namespace Sirius2.WebCoverFlow
 
                 MyWebCoverFlow.HoverSpreadColorTheme = MyHoverSpread;
             }
-            else if (rdoSample1.IsChecked.Value == true)
+            else if (rdoSample1.IsChecked.Value)
             {
                 MyWebCoverFlow.Tag = "Sample1";
                 MyWebCoverFlow.ColorTheme = Color.FromArgb(255, 255, 0, 0);
@@ -107,7 +107,7 @@ namespace Sirius2.WebCoverFlow
                 MySpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop = new GradientStop();
                 MyGradientStop.Offset = 0;
-                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0); ;
+                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0);
                 GradientStop MyGradientStop2 = new GradientStop();
                 MyGradientStop2.Offset = 1;
                 MyGradientStop2.Color = Color.FromArgb(255, 90, 92, 98);
@@ -125,7 +125,7 @@ namespace Sirius2.WebCoverFlow
                 MyHoverSpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop4 = new GradientStop();
                 MyGradientStop4.Offset = 0;
-                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255); ;
+                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255);
                 GradientStop MyGradientStop5 = new GradientStop();
                 MyGradientStop5.Offset = 1;
                 MyGradientStop5.Color = Color.FromArgb(255, 255, 255, 255);
@@ -138,7 +138,7 @@ namespace Sirius2.WebCoverFlow
 
                 MyWebCoverFlow.HoverSpreadColorTheme = MyHoverSpread;
             }
-            else if (rdoSample2.IsChecked.Value == true)
+            else if (rdoSample2.IsChecked.Value)
             {
                 MyWebCoverFlow.Tag = "Sample2";
                 MyWebCoverFlow.ColorTheme = Color.FromArgb(255, 0, 255, 0);
@@ -147,7 +147,7 @@ namespace Sirius2.WebCoverFlow
                 MySpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop = new GradientStop();
                 MyGradientStop.Offset = 0;
-                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0); ;
+                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0);
                 GradientStop MyGradientStop2 = new GradientStop();
                 MyGradientStop2.Offset = 1;
                 MyGradientStop2.Color = Color.FromArgb(255, 90, 92, 98);
@@ -165,7 +165,7 @@ namespace Sirius2.WebCoverFlow
                 MyHoverSpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop4 = new GradientStop();
                 MyGradientStop4.Offset = 0;
-                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255); ;
+                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255);
                 GradientStop MyGradientStop5 = new GradientStop();
                 MyGradientStop5.Offset = 1;
                 MyGradientStop5.Color = Color.FromArgb(255, 255, 255, 255);
@@ -178,7 +178,7 @@ namespace Sirius2.WebCoverFlow
 
                 MyWebCoverFlow.HoverSpreadColorTheme = MyHoverSpread;
             }
-            else if (rdoSample3.IsChecked.Value == true)
+            else if (rdoSample3.IsChecked.Value)
             {
                 MyWebCoverFlow.Tag = "Sample3";
                 MyWebCoverFlow.ColorTheme = Color.FromArgb(255, 0, 0, 255);
@@ -187,7 +187,7 @@ namespace Sirius2.WebCoverFlow
                 MySpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop = new GradientStop();
                 MyGradientStop.Offset = 0;
-                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0); ;
+                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0);
                 GradientStop MyGradientStop2 = new GradientStop();
                 MyGradientStop2.Offset = 1;
                 MyGradientStop2.Color = Color.FromArgb(255, 90, 92, 98);
@@ -205,7 +205,7 @@ namespace Sirius2.WebCoverFlow
                 MyHoverSpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop4 = new GradientStop();
                 MyGradientStop4.Offset = 0;
-                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255); ;
+                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255);
                 GradientStop MyGradientStop5 = new GradientStop();
                 MyGradientStop5.Offset = 1;
                 MyGradientStop5.Color = Color.FromArgb(255, 255, 255, 255);
@@ -218,7 +218,7 @@ namespace Sirius2.WebCoverFlow
 
                 MyWebCoverFlow.HoverSpreadColorTheme = MyHoverSpread;
             }
-            else if (rdoSample4.IsChecked.Value == true)
+            else if (rdoSample4.IsChecked.Value)
             {
                 MyWebCoverFlow.Tag = "Sample4";
                 // Unlike the other four themes, this ColorTheme is not fully opaque: its alpha of
@@ -229,7 +229,7 @@ namespace Sirius2.WebCoverFlow
                 MySpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop = new GradientStop();
                 MyGradientStop.Offset = 0;
-                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0); ;
+                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0);
                 GradientStop MyGradientStop2 = new GradientStop();
                 MyGradientStop2.Offset = 1;
                 MyGradientStop2.Color = Color.FromArgb(255, 90, 92, 98);
@@ -247,7 +247,7 @@ namespace Sirius2.WebCoverFlow
                 MyHoverSpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop4 = new GradientStop();
                 MyGradientStop4.Offset = 0;
-                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255); ;
+                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255);
                 GradientStop MyGradientStop5 = new GradientStop();
                 MyGradientStop5.Offset = 1;
                 MyGradientStop5.Color = Color.FromArgb(255, 255, 255, 255);
@@ -306,7 +306,7 @@ namespace Sirius2.WebCoverFlow
                 MySpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop = new GradientStop();
                 MyGradientStop.Offset = 0;
-                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0); ;
+                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0);
                 GradientStop MyGradientStop2 = new GradientStop();
                 MyGradientStop2.Offset = 1;
                 MyGradientStop2.Color = Color.FromArgb(255, 90, 92, 98);
@@ -324,7 +324,7 @@ namespace Sirius2.WebCoverFlow
                 MyHoverSpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop4 = new GradientStop();
                 MyGradientStop4.Offset = 0;
-                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255); ;
+                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255);
                 GradientStop MyGradientStop5 = new GradientStop();
                 MyGradientStop5.Offset = 1;
                 MyGradientStop5.Color = Color.FromArgb(255, 255, 255, 255);
@@ -356,7 +356,7 @@ namespace Sirius2.WebCoverFlow
                 MySpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop = new GradientStop();
                 MyGradientStop.Offset = 0;
-                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0); ;
+                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0);
                 GradientStop MyGradientStop2 = new GradientStop();
                 MyGradientStop2.Offset = 1;
                 MyGradientStop2.Color = Color.FromArgb(255, 90, 92, 98);
@@ -374,7 +374,7 @@ namespace Sirius2.WebCoverFlow
                 MyHoverSpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop4 = new GradientStop();
                 MyGradientStop4.Offset = 0;
-                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255); ;
+                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255);
                 GradientStop MyGradientStop5 = new GradientStop();
                 MyGradientStop5.Offset = 1;
                 MyGradientStop5.Color = Color.FromArgb(255, 255, 255, 255);
@@ -396,7 +396,7 @@ namespace Sirius2.WebCoverFlow
                 MySpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop = new GradientStop();
                 MyGradientStop.Offset = 0;
-                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0); ;
+                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0);
                 GradientStop MyGradientStop2 = new GradientStop();
                 MyGradientStop2.Offset = 1;
                 MyGradientStop2.Color = Color.FromArgb(255, 90, 92, 98);
@@ -414,7 +414,7 @@ namespace Sirius2.WebCoverFlow
                 MyHoverSpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop4 = new GradientStop();
                 MyGradientStop4.Offset = 0;
-                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255); ;
+                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255);
                 GradientStop MyGradientStop5 = new GradientStop();
                 MyGradientStop5.Offset = 1;
                 MyGradientStop5.Color = Color.FromArgb(255, 255, 255, 255);
@@ -436,7 +436,7 @@ namespace Sirius2.WebCoverFlow
                 MySpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop = new GradientStop();
                 MyGradientStop.Offset = 0;
-                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0); ;
+                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0);
                 GradientStop MyGradientStop2 = new GradientStop();
                 MyGradientStop2.Offset = 1;
                 MyGradientStop2.Color = Color.FromArgb(255, 90, 92, 98);
@@ -454,7 +454,7 @@ namespace Sirius2.WebCoverFlow
                 MyHoverSpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop4 = new GradientStop();
                 MyGradientStop4.Offset = 0;
-                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255); ;
+                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255);
                 GradientStop MyGradientStop5 = new GradientStop();
                 MyGradientStop5.Offset = 1;
                 MyGradientStop5.Color = Color.FromArgb(255, 255, 255, 255);
@@ -476,7 +476,7 @@ namespace Sirius2.WebCoverFlow
                 MySpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop = new GradientStop();
                 MyGradientStop.Offset = 0;
-                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0); ;
+                MyGradientStop.Color = Color.FromArgb(63, 0, 0, 0);
                 GradientStop MyGradientStop2 = new GradientStop();
                 MyGradientStop2.Offset = 1;
                 MyGradientStop2.Color = Color.FromArgb(255, 90, 92, 98);
@@ -494,7 +494,7 @@ namespace Sirius2.WebCoverFlow
                 MyHoverSpread.EndPoint = new Point(0.5, 0);
                 GradientStop MyGradientStop4 = new GradientStop();
                 MyGradientStop4.Offset = 0;
-                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255); ;
+                MyGradientStop4.Color = Color.FromArgb(63, 255, 255, 255);
                 GradientStop MyGradientStop5 = new GradientStop();
                 MyGradientStop5.Offset = 1;
                 MyGradientStop5.Color = Color.FromArgb(255, 255, 255, 255);

@@ -25,29 +25,29 @@ namespace Sirius2.WebCoverFlow
         /// </summary>
         public bool OnApply(ISample sample)
         {
-            WebCoverFlow cof = sample.GetMainControlObject() as WebCoverFlow;
+            WebCoverFlow webCoverFlow = sample.GetMainControlObject() as WebCoverFlow;
 
             bool ret;
             try
             {
                 // Manual is chosen whenever Automatic is not checked, including when nothing is.
                 if( rdoAutomatic.IsChecked.Value )
-                    cof.LayoutMode = WebCoverFlowLayoutMode.Automatic;
+                    webCoverFlow.LayoutMode = WebCoverFlowLayoutMode.Automatic;
                 else
-                    cof.LayoutMode = WebCoverFlowLayoutMode.Manual;
+                    webCoverFlow.LayoutMode = WebCoverFlowLayoutMode.Manual;
 
                 // Thickness takes left, top, right, bottom in that order.
-                cof.CoverFlowPadding = new Thickness(
+                webCoverFlow.CoverFlowPadding = new Thickness(
                     sldPaddingLeft.Value,
                     sldPaddingTop.Value,
                     sldPaddingRight.Value,
                     sldPaddingBottom.Value
                     );
-                cof.CoverSize = sldCoverSize.Value;
+                webCoverFlow.CoverSize = sldCoverSize.Value;
 
                 // Refresh before Flow(true), the same order OnReset uses.
-                cof.RefreshUIElement();
-                cof.Flow( true );
+                webCoverFlow.RefreshUIElement();
+                webCoverFlow.Flow( true );
                 ret = true;
             }
             catch (Exception e)
@@ -64,10 +64,10 @@ namespace Sirius2.WebCoverFlow
 
         public void OnLoad(ISample sample)
         {
-            WebCoverFlow cof = sample.GetMainControlObject() as WebCoverFlow;
+            WebCoverFlow webCoverFlow = sample.GetMainControlObject() as WebCoverFlow;
 
             // Any other mode leaves both radio buttons as they were.
-            switch( cof.LayoutMode )
+            switch( webCoverFlow.LayoutMode )
             {
                 case WebCoverFlowLayoutMode.Automatic:
                     rdoAutomatic.IsChecked = true;
@@ -80,24 +80,24 @@ namespace Sirius2.WebCoverFlow
 
             // A slider keeps its value within its own minimum and maximum, so it may show a
             // clamped value.
-            sldCoverSize.Value = cof.CoverSize;
-            sldPaddingTop.Value = cof.CoverFlowPadding.Top;
-            sldPaddingLeft.Value = cof.CoverFlowPadding.Left;
-            sldPaddingRight.Value = cof.CoverFlowPadding.Right;
-            sldPaddingBottom.Value = cof.CoverFlowPadding.Bottom;
+            sldCoverSize.Value = webCoverFlow.CoverSize;
+            sldPaddingTop.Value = webCoverFlow.CoverFlowPadding.Top;
+            sldPaddingLeft.Value = webCoverFlow.CoverFlowPadding.Left;
+            sldPaddingRight.Value = webCoverFlow.CoverFlowPadding.Right;
+            sldPaddingBottom.Value = webCoverFlow.CoverFlowPadding.Bottom;
         }
 
         public void OnReset(ISample sample)
         {
-            WebCoverFlow cof = sample.GetMainControlObject() as WebCoverFlow;
+            WebCoverFlow webCoverFlow = sample.GetMainControlObject() as WebCoverFlow;
 
-            cof.LayoutMode = WebCoverFlowLayoutMode.Automatic;
+            webCoverFlow.LayoutMode = WebCoverFlowLayoutMode.Automatic;
             // 20 on all four sides.
-            cof.CoverFlowPadding = new Thickness( 20 );
-            cof.CoverSize = 200;
+            webCoverFlow.CoverFlowPadding = new Thickness( 20 );
+            webCoverFlow.CoverSize = 200;
 
-            cof.RefreshUIElement();
-            cof.Flow( true );
+            webCoverFlow.RefreshUIElement();
+            webCoverFlow.Flow( true );
         }
     }
 }

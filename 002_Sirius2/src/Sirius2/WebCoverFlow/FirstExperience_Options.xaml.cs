@@ -21,43 +21,43 @@ namespace Sirius2.WebCoverFlow
         {
             // A non-WebCoverFlow first child gives null here, and the first assignment then throws
             // into the alert.
-            NorroRa.Silverlight.WebAqua.WebCoverFlow _WebCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            NorroRa.Silverlight.WebAqua.WebCoverFlow webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
 
             try
             {
-                _WebCoverFlow.EnableLoadOnDemand = chkLoadOnDemand.IsChecked.Value;
+                webCoverFlow.EnableLoadOnDemand = chkLoadOnDemand.IsChecked.Value;
                 // Any state other than checked selects Scale, so rdoScale itself is never read.
-                if (rdoPerspective.IsChecked.Value == true)
+                if (rdoPerspective.IsChecked.Value)
                 {
-                    _WebCoverFlow.PerspectiveMode = WebCoverFlowPerspectiveMode.Perspective;
+                    webCoverFlow.PerspectiveMode = WebCoverFlowPerspectiveMode.Perspective;
                 }
                 else
                 {
-                    _WebCoverFlow.PerspectiveMode = WebCoverFlowPerspectiveMode.Scale;
+                    webCoverFlow.PerspectiveMode = WebCoverFlowPerspectiveMode.Scale;
                 }
-                _WebCoverFlow.PerspectiveDistance = sldPerspectiveDistance.Value;
-                _WebCoverFlow.PerspectivePoint = sldPerspectivePoint.Value;
+                webCoverFlow.PerspectiveDistance = sldPerspectiveDistance.Value;
+                webCoverFlow.PerspectivePoint = sldPerspectivePoint.Value;
                 // Convert.ToInt32 rounds halves to even, so slider values 1.5 and 2.5 both become
                 // 2.
-                _WebCoverFlow.TotalFocusItem = Convert.ToInt32(sldFocusItems.Value);
+                webCoverFlow.TotalFocusItem = Convert.ToInt32(sldFocusItems.Value);
 
                 // The branch reads the property back rather than the slider. One focused item gets
                 // 20 above and below, and any other count gets 60.
-                if (_WebCoverFlow.TotalFocusItem == 1)
+                if (webCoverFlow.TotalFocusItem == 1)
                 {
-                    _WebCoverFlow.CoverFlowPadding = new Thickness(3, 20, 3, 20);
+                    webCoverFlow.CoverFlowPadding = new Thickness(3, 20, 3, 20);
                 }
                 else
                 {
-                    _WebCoverFlow.CoverFlowPadding = new Thickness(3, 60, 3, 60);
+                    webCoverFlow.CoverFlowPadding = new Thickness(3, 60, 3, 60);
                 }
 
-                _WebCoverFlow.ShowSlideShowButton = chkShowSlideshowButtons.IsChecked.Value;
-                _WebCoverFlow.ShowScrollBar = chkShowScrollbar.IsChecked.Value;
-                _WebCoverFlow.ShowFullScreenButton = chkShowFullscreenButton.IsChecked.Value;
-                _WebCoverFlow.RefreshUIElement();
+                webCoverFlow.ShowSlideShowButton = chkShowSlideshowButtons.IsChecked.Value;
+                webCoverFlow.ShowScrollBar = chkShowScrollbar.IsChecked.Value;
+                webCoverFlow.ShowFullScreenButton = chkShowFullscreenButton.IsChecked.Value;
+                webCoverFlow.RefreshUIElement();
                 // Flow(true) comes after RefreshUIElement, here and in OnReset.
-                _WebCoverFlow.Flow(true);
+                webCoverFlow.Flow(true);
                 return true;
             }
             catch (Exception ex)
@@ -72,10 +72,10 @@ namespace Sirius2.WebCoverFlow
         /// </summary>
         public void OnLoad(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebCoverFlow _WebCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            NorroRa.Silverlight.WebAqua.WebCoverFlow webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
 
-            chkLoadOnDemand.IsChecked = _WebCoverFlow.EnableLoadOnDemand;
-            if (_WebCoverFlow.PerspectiveMode == WebCoverFlowPerspectiveMode.Perspective)
+            chkLoadOnDemand.IsChecked = webCoverFlow.EnableLoadOnDemand;
+            if (webCoverFlow.PerspectiveMode == WebCoverFlowPerspectiveMode.Perspective)
             {
                 rdoPerspective.IsChecked = true;
             }
@@ -83,31 +83,31 @@ namespace Sirius2.WebCoverFlow
             {
                 rdoScale.IsChecked = true;
             }
-            sldPerspectiveDistance.Value = _WebCoverFlow.PerspectiveDistance;
-            sldPerspectivePoint.Value = _WebCoverFlow.PerspectivePoint;
-            sldFocusItems.Value = _WebCoverFlow.TotalFocusItem;
-            chkShowSlideshowButtons.IsChecked = _WebCoverFlow.ShowSlideShowButton;
-            chkShowScrollbar.IsChecked = _WebCoverFlow.ShowScrollBar;
-            chkShowFullscreenButton.IsChecked = _WebCoverFlow.ShowFullScreenButton;
+            sldPerspectiveDistance.Value = webCoverFlow.PerspectiveDistance;
+            sldPerspectivePoint.Value = webCoverFlow.PerspectivePoint;
+            sldFocusItems.Value = webCoverFlow.TotalFocusItem;
+            chkShowSlideshowButtons.IsChecked = webCoverFlow.ShowSlideShowButton;
+            chkShowScrollbar.IsChecked = webCoverFlow.ShowScrollBar;
+            chkShowFullscreenButton.IsChecked = webCoverFlow.ShowFullScreenButton;
         }
 
         public void OnReset(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebCoverFlow _WebCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            NorroRa.Silverlight.WebAqua.WebCoverFlow webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
 
             // These defaults must agree with OnApply's padding rule: one focus item goes with
             // padding 20.
-            _WebCoverFlow.EnableLoadOnDemand = true;
-            _WebCoverFlow.PerspectiveMode = WebCoverFlowPerspectiveMode.Perspective;
-            _WebCoverFlow.PerspectiveDistance = 1000;
-            _WebCoverFlow.PerspectivePoint = 0.7;
-            _WebCoverFlow.TotalFocusItem = 1;
-            _WebCoverFlow.ShowFullScreenButton = true;
-            _WebCoverFlow.ShowScrollBar = true;
-            _WebCoverFlow.ShowSlideShowButton = true;
-            _WebCoverFlow.CoverFlowPadding = new Thickness(3, 20, 3, 20);
-            _WebCoverFlow.RefreshUIElement();
-            _WebCoverFlow.Flow(true);
+            webCoverFlow.EnableLoadOnDemand = true;
+            webCoverFlow.PerspectiveMode = WebCoverFlowPerspectiveMode.Perspective;
+            webCoverFlow.PerspectiveDistance = 1000;
+            webCoverFlow.PerspectivePoint = 0.7;
+            webCoverFlow.TotalFocusItem = 1;
+            webCoverFlow.ShowFullScreenButton = true;
+            webCoverFlow.ShowScrollBar = true;
+            webCoverFlow.ShowSlideShowButton = true;
+            webCoverFlow.CoverFlowPadding = new Thickness(3, 20, 3, 20);
+            webCoverFlow.RefreshUIElement();
+            webCoverFlow.Flow(true);
         }
     }
 }

@@ -20,15 +20,15 @@ namespace Sirius2.WebCoverFlow
         /// </summary>
         public bool OnApply(ISample sample)
         {
-            var fl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            var webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
             try
             {
                 // Both values are assigned before RefreshUIElement and Flow(true), so those calls
                 // see the new offset and spacing together.
-                fl.Offset = sldOffset.Value;
-                fl.ItemSpace = sldItemSpaces.Value;
-                fl.RefreshUIElement();
-                fl.Flow(true);
+                webCoverFlow.Offset = sldOffset.Value;
+                webCoverFlow.ItemSpace = sldItemSpaces.Value;
+                webCoverFlow.RefreshUIElement();
+                webCoverFlow.Flow(true);
                 return true;
             }
             catch (System.Exception ex)
@@ -47,9 +47,9 @@ namespace Sirius2.WebCoverFlow
         /// </summary>
         public void OnLoad(ISample sample)
         {
-            var fl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
-            sldOffset.Value = fl.Offset;
-            sldItemSpaces.Value = fl.ItemSpace;
+            var webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            sldOffset.Value = webCoverFlow.Offset;
+            sldItemSpaces.Value = webCoverFlow.ItemSpace;
         }
 
         /// <summary>
@@ -58,11 +58,11 @@ namespace Sirius2.WebCoverFlow
         /// </summary>
         public void OnReset(ISample sample)
         {
-            var fl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
-            fl.Offset = 0.7;
-            fl.ItemSpace = 40;
-            fl.RefreshUIElement();
-            fl.Flow(true);
+            var webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            webCoverFlow.Offset = 0.7;
+            webCoverFlow.ItemSpace = 40;
+            webCoverFlow.RefreshUIElement();
+            webCoverFlow.Flow(true);
         }
     }
 }

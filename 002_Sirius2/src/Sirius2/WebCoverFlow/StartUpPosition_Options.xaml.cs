@@ -16,23 +16,23 @@ namespace Sirius2.WebCoverFlow
 
         public bool OnApply(ISample sample)
         {
-            var fl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            var webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
             try
             {
                 // CustomPosition is the fallback when none of the first three radios is checked.
                 if (rdoFirst.IsChecked.Value)
-                    fl.StartUpPosition = WebCoverFlowStartMode.JumpToFirstItem;
+                    webCoverFlow.StartUpPosition = WebCoverFlowStartMode.JumpToFirstItem;
                 else if (rdoLast.IsChecked.Value)
-                    fl.StartUpPosition = WebCoverFlowStartMode.JumpToLastItem;
+                    webCoverFlow.StartUpPosition = WebCoverFlowStartMode.JumpToLastItem;
                 else if (rdoCenter.IsChecked.Value)
-                    fl.StartUpPosition = WebCoverFlowStartMode.JumpToFocusedItem;
+                    webCoverFlow.StartUpPosition = WebCoverFlowStartMode.JumpToFocusedItem;
                 else
-                    fl.StartUpPosition = WebCoverFlowStartMode.CustomPosition;
+                    webCoverFlow.StartUpPosition = WebCoverFlowStartMode.CustomPosition;
                 // The index is written for every start mode, not only CustomPosition. The slider's
                 // double is truncated, so 2.9 becomes 2.
-                fl.CustomStartIndex = (int)sldCustomStartIndex.Value;
-                fl.RefreshUIElement();
-                fl.Flow(true);
+                webCoverFlow.CustomStartIndex = (int)sldCustomStartIndex.Value;
+                webCoverFlow.RefreshUIElement();
+                webCoverFlow.Flow(true);
                 return true;
             }
             catch (System.Exception ex)
@@ -44,9 +44,9 @@ namespace Sirius2.WebCoverFlow
 
         public void OnLoad(ISample sample)
         {
-            var fl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            var webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
             // A start mode that no case lists leaves the radios as they were.
-            switch (fl.StartUpPosition)
+            switch (webCoverFlow.StartUpPosition)
             {
                 case WebCoverFlowStartMode.JumpToFirstItem:
                     rdoFirst.IsChecked = true;
@@ -61,17 +61,17 @@ namespace Sirius2.WebCoverFlow
                     rdoCustom.IsChecked = true;
                     break;
             }
-            sldCustomStartIndex.Value = fl.CustomStartIndex;
+            sldCustomStartIndex.Value = webCoverFlow.CustomStartIndex;
         }
 
         public void OnReset(ISample sample)
         {
-            var fl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            var webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
             // The defaults are to start on the focused item, with the custom index reset to 0.
-            fl.StartUpPosition = WebCoverFlowStartMode.JumpToFocusedItem;
-            fl.CustomStartIndex = 0;
-            fl.RefreshUIElement();
-            fl.Flow(true);
+            webCoverFlow.StartUpPosition = WebCoverFlowStartMode.JumpToFocusedItem;
+            webCoverFlow.CustomStartIndex = 0;
+            webCoverFlow.RefreshUIElement();
+            webCoverFlow.Flow(true);
         }
     }
 }

@@ -21,56 +21,56 @@ namespace Sirius2.WebCoverFlow
         {
             // A non-WebCoverFlow first child gives null here, and the Tag assignment then throws
             // into the alert.
-            NorroRa.Silverlight.WebAqua.WebCoverFlow _WebCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            NorroRa.Silverlight.WebAqua.WebCoverFlow webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
 
             try
             {
                 // Tag records which preset was applied so OnLoad can restore the radio. These
                 // strings must match the ones OnLoad compares.
-                if (rdoSampleDefault.IsChecked.Value == true)
+                if (rdoSampleDefault.IsChecked.Value)
                 {
-                    _WebCoverFlow.Tag = "Default";
-                    _WebCoverFlow.ItemReflection = NorroRa.Silverlight.WebAqua.WebCoverFlow.GetInitializeReflectionSettings();
+                    webCoverFlow.Tag = "Default";
+                    webCoverFlow.ItemReflection = NorroRa.Silverlight.WebAqua.WebCoverFlow.GetInitializeReflectionSettings();
                 }
-                else if (rdoSample1.IsChecked.Value == true)
+                else if (rdoSample1.IsChecked.Value)
                 {
-                    _WebCoverFlow.Tag = "Sample 1";
-                    LinearGradientBrush lg = new LinearGradientBrush();
+                    webCoverFlow.Tag = "Sample 1";
+                    LinearGradientBrush maskBrush = new LinearGradientBrush();
                     // With relative mapping, the item's far corner (1,1) projects to about offset
                     // 0.5 on this axis, so alpha peaks near 64, not 128.
-                    lg.StartPoint = new Point(0.4, 0.4);
-                    lg.EndPoint = new Point(1.8, 0.7);
-                    GradientStop gd = new GradientStop();
+                    maskBrush.StartPoint = new Point(0.4, 0.4);
+                    maskBrush.EndPoint = new Point(1.8, 0.7);
+                    GradientStop maskGradientStop1 = new GradientStop();
                     // The stops run from fully transparent white at offset 0 to black with alpha
                     // 128 at offset 1.
-                    gd.Color = Color.FromArgb(0, 255, 255, 255);
-                    GradientStop gd1 = new GradientStop();
-                    gd1.Color = Color.FromArgb(128, 0, 0, 0);
-                    gd1.Offset = 1;
-                    lg.GradientStops.Add(gd);
-                    lg.GradientStops.Add(gd1);
-                    _WebCoverFlow.ItemReflection = lg;
+                    maskGradientStop1.Color = Color.FromArgb(0, 255, 255, 255);
+                    GradientStop maskGradientStop2 = new GradientStop();
+                    maskGradientStop2.Color = Color.FromArgb(128, 0, 0, 0);
+                    maskGradientStop2.Offset = 1;
+                    maskBrush.GradientStops.Add(maskGradientStop1);
+                    maskBrush.GradientStops.Add(maskGradientStop2);
+                    webCoverFlow.ItemReflection = maskBrush;
                 }
-                else if (rdoSample2.IsChecked.Value == true)
+                else if (rdoSample2.IsChecked.Value)
                 {
-                    _WebCoverFlow.Tag = "Sample 2";
+                    webCoverFlow.Tag = "Sample 2";
                     // This uses the same two stops as Sample 1, spread radially from the centre.
-                    RadialGradientBrush lg = new RadialGradientBrush();
-                    lg.GradientOrigin = new Point(0.5, 0.5);
-                    GradientStop gd = new GradientStop();
-                    gd.Color = Color.FromArgb(0, 255, 255, 255);
-                    GradientStop gd1 = new GradientStop();
-                    gd1.Color = Color.FromArgb(128, 0, 0, 0);
-                    gd1.Offset = 1;
-                    lg.GradientStops.Add(gd);
-                    lg.GradientStops.Add(gd1);
-                    _WebCoverFlow.ItemReflection = lg;
+                    RadialGradientBrush maskBrush = new RadialGradientBrush();
+                    maskBrush.GradientOrigin = new Point(0.5, 0.5);
+                    GradientStop maskGradientStop1 = new GradientStop();
+                    maskGradientStop1.Color = Color.FromArgb(0, 255, 255, 255);
+                    GradientStop maskGradientStop2 = new GradientStop();
+                    maskGradientStop2.Color = Color.FromArgb(128, 0, 0, 0);
+                    maskGradientStop2.Offset = 1;
+                    maskBrush.GradientStops.Add(maskGradientStop1);
+                    maskBrush.GradientStops.Add(maskGradientStop2);
+                    webCoverFlow.ItemReflection = maskBrush;
                 }
                 // The gap is applied whatever preset is chosen, even when no radio is checked.
-                _WebCoverFlow.ReflectionGap = sldReflectionGap.Value;
+                webCoverFlow.ReflectionGap = sldReflectionGap.Value;
 
-                _WebCoverFlow.RefreshUIElement();
-                _WebCoverFlow.Flow(true);
+                webCoverFlow.RefreshUIElement();
+                webCoverFlow.Flow(true);
 
                 return true;
             }
@@ -83,64 +83,64 @@ namespace Sirius2.WebCoverFlow
 
         public void OnLoad(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebCoverFlow _WebCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            NorroRa.Silverlight.WebAqua.WebCoverFlow webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
 
             // OnLoad rebuilds the brush from Tag, so the brush code here must stay in step with
             // OnApply.
-            sldReflectionGap.Value = _WebCoverFlow.ReflectionGap;
+            sldReflectionGap.Value = webCoverFlow.ReflectionGap;
             // A null or "Default" Tag means the default preset. A non-string or unknown Tag leaves
             // the radios and the brush unchanged.
-            if(_WebCoverFlow.Tag == null || _WebCoverFlow.Tag as string == "Default")
+            if(webCoverFlow.Tag == null || webCoverFlow.Tag as string == "Default")
             {
                 rdoSampleDefault.IsChecked = true;
-                _WebCoverFlow.ItemReflection = NorroRa.Silverlight.WebAqua.WebCoverFlow.GetInitializeReflectionSettings();
+                webCoverFlow.ItemReflection = NorroRa.Silverlight.WebAqua.WebCoverFlow.GetInitializeReflectionSettings();
             }
             else
             {
-                string str = _WebCoverFlow.Tag as string;
-                if (str == "Sample 1")
+                string tag = webCoverFlow.Tag as string;
+                if (tag == "Sample 1")
                 {
                     rdoSample1.IsChecked = true;
-                    LinearGradientBrush lg = new LinearGradientBrush();
-                    lg.StartPoint = new Point(0.4, 0.4);
-                    lg.EndPoint = new Point(1.8, 0.7);
-                    GradientStop gd = new GradientStop();
-                    gd.Color = Color.FromArgb(0, 255, 255, 255);
-                    GradientStop gd1 = new GradientStop();
-                    gd1.Color = Color.FromArgb(128, 0, 0, 0);
-                    gd1.Offset = 1;
-                    lg.GradientStops.Add(gd);
-                    lg.GradientStops.Add(gd1);
-                    _WebCoverFlow.ItemReflection = lg;
+                    LinearGradientBrush maskBrush = new LinearGradientBrush();
+                    maskBrush.StartPoint = new Point(0.4, 0.4);
+                    maskBrush.EndPoint = new Point(1.8, 0.7);
+                    GradientStop maskGradientStop1 = new GradientStop();
+                    maskGradientStop1.Color = Color.FromArgb(0, 255, 255, 255);
+                    GradientStop maskGradientStop2 = new GradientStop();
+                    maskGradientStop2.Color = Color.FromArgb(128, 0, 0, 0);
+                    maskGradientStop2.Offset = 1;
+                    maskBrush.GradientStops.Add(maskGradientStop1);
+                    maskBrush.GradientStops.Add(maskGradientStop2);
+                    webCoverFlow.ItemReflection = maskBrush;
                 }
-                else if (str == "Sample 2")
+                else if (tag == "Sample 2")
                 {
                     rdoSample2.IsChecked = true;
-                    RadialGradientBrush lg = new RadialGradientBrush();
-                    lg.GradientOrigin = new Point(0.5, 0.5);
-                    GradientStop gd = new GradientStop();
-                    gd.Color = Color.FromArgb(0, 255, 255, 255);
-                    GradientStop gd1 = new GradientStop();
-                    gd1.Color = Color.FromArgb(128, 0, 0, 0);
-                    gd1.Offset = 1;
-                    lg.GradientStops.Add(gd);
-                    lg.GradientStops.Add(gd1);
-                    _WebCoverFlow.ItemReflection = lg;
+                    RadialGradientBrush maskBrush = new RadialGradientBrush();
+                    maskBrush.GradientOrigin = new Point(0.5, 0.5);
+                    GradientStop maskGradientStop1 = new GradientStop();
+                    maskGradientStop1.Color = Color.FromArgb(0, 255, 255, 255);
+                    GradientStop maskGradientStop2 = new GradientStop();
+                    maskGradientStop2.Color = Color.FromArgb(128, 0, 0, 0);
+                    maskGradientStop2.Offset = 1;
+                    maskBrush.GradientStops.Add(maskGradientStop1);
+                    maskBrush.GradientStops.Add(maskGradientStop2);
+                    webCoverFlow.ItemReflection = maskBrush;
                 }
             }
         }
 
         public void OnReset(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebCoverFlow _WebCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            NorroRa.Silverlight.WebAqua.WebCoverFlow webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
 
             // Clearing Tag makes the next OnLoad select the default radio again.
-            _WebCoverFlow.Tag = null;
-            _WebCoverFlow.ItemReflection = NorroRa.Silverlight.WebAqua.WebCoverFlow.GetInitializeReflectionSettings();
+            webCoverFlow.Tag = null;
+            webCoverFlow.ItemReflection = NorroRa.Silverlight.WebAqua.WebCoverFlow.GetInitializeReflectionSettings();
             // The default gap is 0.
-            _WebCoverFlow.ReflectionGap = 0;
-            _WebCoverFlow.RefreshUIElement();
-            _WebCoverFlow.Flow(true);
+            webCoverFlow.ReflectionGap = 0;
+            webCoverFlow.RefreshUIElement();
+            webCoverFlow.Flow(true);
         }
     }
 }

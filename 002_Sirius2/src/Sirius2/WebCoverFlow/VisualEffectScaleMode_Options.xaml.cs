@@ -30,16 +30,16 @@ namespace Sirius2.WebCoverFlow
         /// </summary>
         public bool OnApply(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebCoverFlow objRef = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            NorroRa.Silverlight.WebAqua.WebCoverFlow webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
 
             try
             {
-                objRef.PerspectiveDistance = sldPerspectiveDistance.Value;
-                objRef.PerspectivePoint = sldPersepectivePoint.Value;
+                webCoverFlow.PerspectiveDistance = sldPerspectiveDistance.Value;
+                webCoverFlow.PerspectivePoint = sldPersepectivePoint.Value;
                 // Apply and Reset both refresh and then call Flow(true). Keep these two steps
                 // together and in this order.
-                objRef.RefreshUIElement();
-                objRef.Flow(true);
+                webCoverFlow.RefreshUIElement();
+                webCoverFlow.Flow(true);
 
                 return true;
             }
@@ -53,23 +53,23 @@ namespace Sirius2.WebCoverFlow
 
         public void OnLoad(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebCoverFlow objRef = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            NorroRa.Silverlight.WebAqua.WebCoverFlow webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
 
             // The sliders start from the gallery's current values, so a later Apply without edits
             // keeps them.
-            sldPerspectiveDistance.Value = objRef.PerspectiveDistance;
-            sldPersepectivePoint.Value = objRef.PerspectivePoint;
+            sldPerspectiveDistance.Value = webCoverFlow.PerspectiveDistance;
+            sldPersepectivePoint.Value = webCoverFlow.PerspectivePoint;
         }
 
         public void OnReset(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebCoverFlow objRef = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
+            NorroRa.Silverlight.WebAqua.WebCoverFlow webCoverFlow = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebCoverFlow;
 
             // Reset defaults: distance 800.0 and point 0.6.
-            objRef.PerspectiveDistance = 800.0d;
-            objRef.PerspectivePoint = 0.6d;
-            objRef.RefreshUIElement();
-            objRef.Flow(true);
+            webCoverFlow.PerspectiveDistance = 800.0d;
+            webCoverFlow.PerspectivePoint = 0.6d;
+            webCoverFlow.RefreshUIElement();
+            webCoverFlow.Flow(true);
         }
 
         #endregion
