@@ -25,31 +25,31 @@ namespace Sirius2.WebFishEye
         /// </summary>
         public bool OnApply(ISample sample)
         {
-            WebFishEye wfe = sample.GetMainControlObject() as WebFishEye;
+            WebFishEye webFishEye = sample.GetMainControlObject() as WebFishEye;
             // Only the first button's individual sound is read or changed by this panel.
-            WebFishEyeButton btn1 = wfe.Buttons[0] as WebFishEyeButton;
+            WebFishEyeButton webFishEyeButton = webFishEye.Buttons[0];
 
             bool ret;
             try
             {
                 // With none of these checked, the global sound is left as it was.
                 if( rdoGlobalNone.IsChecked.Value )
-                    wfe.AudioSource = "";
+                    webFishEye.AudioSource = "";
                 else if( rdoGlobalSound1.IsChecked.Value )
-                    wfe.AudioSource = "../../Audio/NewAlert.wma";
+                    webFishEye.AudioSource = "../../Audio/NewAlert.wma";
                 else if( rdoGlobalSound2.IsChecked.Value )
-                    wfe.AudioSource = "../../Audio/NewEmail.wma";
+                    webFishEye.AudioSource = "../../Audio/NewEmail.wma";
 
                 // The Default choice stores an empty path, which OnLoad maps back to Default.
                 if( rdoIndividualDefault.IsChecked.Value )
-                    btn1.AudioSource = "";
+                    webFishEyeButton.AudioSource = "";
                 else if( rdoIndividualSound1.IsChecked.Value )
-                    btn1.AudioSource = "../../Audio/NewAlert.wma";
+                    webFishEyeButton.AudioSource = "../../Audio/NewAlert.wma";
                 else if( rdoIndividualSound2.IsChecked.Value )
-                    btn1.AudioSource = "../../Audio/NewEmail.wma";
+                    webFishEyeButton.AudioSource = "../../Audio/NewEmail.wma";
 
                 // Called once, after both sounds are set.
-                wfe.RefreshUIElement();
+                webFishEye.RefreshUIElement();
 
                 ret = true;
             }
@@ -67,12 +67,12 @@ namespace Sirius2.WebFishEye
 
         public void OnLoad(ISample sample)
         {
-            WebFishEye wfe = sample.GetMainControlObject() as WebFishEye;
-            WebFishEyeButton btn1 = wfe.Buttons[0] as WebFishEyeButton;
+            WebFishEye webFishEye = sample.GetMainControlObject() as WebFishEye;
+            WebFishEyeButton webFishEyeButton = webFishEye.Buttons[0];
 
             // Cases must match the paths written in OnApply exactly; any other value leaves every
             // global radio button untouched.
-            switch( wfe.AudioSource )
+            switch( webFishEye.AudioSource )
             {
                 case "../../Audio/NewAlert.wma":
                     rdoGlobalSound1.IsChecked = true;
@@ -88,7 +88,7 @@ namespace Sirius2.WebFishEye
             }
 
             // Same matching for the first button's sound.
-            switch( btn1.AudioSource )
+            switch( webFishEyeButton.AudioSource )
             {
                 case "../../Audio/NewAlert.wma":
                     rdoIndividualSound1.IsChecked = true;
@@ -106,13 +106,13 @@ namespace Sirius2.WebFishEye
 
         public void OnReset(ISample sample)
         {
-            WebFishEye wfe = sample.GetMainControlObject() as WebFishEye;
-            WebFishEyeButton btn1 = wfe.Buttons[0] as WebFishEyeButton;
+            WebFishEye webFishEye = sample.GetMainControlObject() as WebFishEye;
+            WebFishEyeButton webFishEyeButton = webFishEye.Buttons[0];
 
             // Reset gives the email sound globally and the empty default on the first button.
-            wfe.AudioSource = "../../Audio/NewEmail.wma";
-            btn1.AudioSource = "";
-            wfe.RefreshUIElement();
+            webFishEye.AudioSource = "../../Audio/NewEmail.wma";
+            webFishEyeButton.AudioSource = "";
+            webFishEye.RefreshUIElement();
         }
     }
 }

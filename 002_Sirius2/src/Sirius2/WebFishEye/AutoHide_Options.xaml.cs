@@ -39,7 +39,7 @@ namespace Sirius2.WebFishEye
                 // off starts nothing here.
                 CurrentWebFishEye.RefreshUIElement();
 
-                if (CurrentWebFishEye.AutoHide == true)
+                if (CurrentWebFishEye.AutoHide)
                 {
                     CurrentWebFishEye.StartAutoHide();
                 }

@@ -31,15 +31,15 @@ namespace Sirius2.WebFishEye
         /// </summary>
         public bool OnApply(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebFishEye objRef = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
 
             try
             {
-                objRef.ButtonSize = sldButtonSize.Value;
-                objRef.MagnifiedSize = sldMagnifiedSize.Value;
+                webFishEye.ButtonSize = sldButtonSize.Value;
+                webFishEye.MagnifiedSize = sldMagnifiedSize.Value;
                 // Both sizes are assigned before this single refresh, so the new sizes show
                 // together.
-                objRef.RefreshUIElement();
+                webFishEye.RefreshUIElement();
 
                 return true;
             }
@@ -57,21 +57,21 @@ namespace Sirius2.WebFishEye
         /// </summary>
         public void OnLoad(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebFishEye objRef = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
 
-            sldButtonSize.Value = objRef.ButtonSize;
-            sldMagnifiedSize.Value = objRef.MagnifiedSize;
+            sldButtonSize.Value = webFishEye.ButtonSize;
+            sldMagnifiedSize.Value = webFishEye.MagnifiedSize;
         }
 
         public void OnReset(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebFishEye objRef = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
 
             // Reset defaults: 64 for buttons and 128 when magnified, so a hovered icon grows to
             // twice its size.
-            objRef.ButtonSize = 64.0d;
-            objRef.MagnifiedSize = 128.0d;
-            objRef.RefreshUIElement();
+            webFishEye.ButtonSize = 64.0d;
+            webFishEye.MagnifiedSize = 128.0d;
+            webFishEye.RefreshUIElement();
         }
 
         #endregion

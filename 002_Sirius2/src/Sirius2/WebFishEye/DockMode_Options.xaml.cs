@@ -20,25 +20,25 @@ namespace Sirius2.WebFishEye
         {
             // A non-WebFishEye first child gives null here, and the call inside the try then
             // throws into the alert.
-            NorroRa.Silverlight.WebAqua.WebFishEye _WebFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
 
             try
             {
                 // If none of the three buttons is checked, the dock mode stays as it was and only
                 // the refresh runs.
-                if (rdoDockTop.IsChecked.Value == true)
+                if (rdoDockTop.IsChecked.Value)
                 {
-                    _WebFishEye.SetDock(WebFishEyeDockMode.Top);
+                    webFishEye.SetDock(WebFishEyeDockMode.Top);
                 }
-                else if (rdoDockRight.IsChecked.Value == true)
+                else if (rdoDockRight.IsChecked.Value)
                 {
-                    _WebFishEye.SetDock(WebFishEyeDockMode.Right);
+                    webFishEye.SetDock(WebFishEyeDockMode.Right);
                 }
-                else if (rdoDockBottom.IsChecked.Value == true)
+                else if (rdoDockBottom.IsChecked.Value)
                 {
-                    _WebFishEye.SetDock(WebFishEyeDockMode.Bottom);
+                    webFishEye.SetDock(WebFishEyeDockMode.Bottom);
                 }
-                _WebFishEye.RefreshUIElement();
+                webFishEye.RefreshUIElement();
                 return true;
             }
             catch (Exception ex)
@@ -50,19 +50,19 @@ namespace Sirius2.WebFishEye
 
         public void OnLoad(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebFishEye _WebFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
 
             // Only Bottom, Right and Top have a radio button, so any other mode leaves all three
             // as they were.
-            if (_WebFishEye.DockMode == WebFishEyeDockMode.Bottom)
+            if (webFishEye.DockMode == WebFishEyeDockMode.Bottom)
             {
                 rdoDockBottom.IsChecked = true;
             }
-            else if (_WebFishEye.DockMode == WebFishEyeDockMode.Right)
+            else if (webFishEye.DockMode == WebFishEyeDockMode.Right)
             {
                 rdoDockRight.IsChecked = true;
             }
-            else if (_WebFishEye.DockMode == WebFishEyeDockMode.Top)
+            else if (webFishEye.DockMode == WebFishEyeDockMode.Top)
             {
                 rdoDockTop.IsChecked = true;
             }
@@ -70,11 +70,11 @@ namespace Sirius2.WebFishEye
 
         public void OnReset(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebFishEye _WebFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
 
             // Default dock is Bottom. The radio buttons are not updated here.
-            _WebFishEye.SetDock(WebFishEyeDockMode.Bottom);
-            _WebFishEye.RefreshUIElement();
+            webFishEye.SetDock(WebFishEyeDockMode.Bottom);
+            webFishEye.RefreshUIElement();
         }
     }
 }

@@ -69,39 +69,33 @@ namespace Sirius2.WebFishEye
 				}
 				else if (this.rdoGlobalTemplate1.IsChecked.Value)
 				{
-					DataTemplate tempTemplate = this.Resources["Template1"] as DataTemplate;
-					webFishEye.IndicatorTemplate = tempTemplate;
+					webFishEye.IndicatorTemplate = this.Resources["Template1"] as DataTemplate;
 					strGlobal[0] = "Template1";
 				}
 				else if (this.rdoGlobalTemplate2.IsChecked.Value)
 				{
-					DataTemplate tempTemplate = this.Resources["Template2"] as DataTemplate;
-					webFishEye.IndicatorTemplate = tempTemplate;
+					webFishEye.IndicatorTemplate = this.Resources["Template2"] as DataTemplate;
 					strGlobal[0] = "Template2";
 				}
 
 				if (this.rdoGlobalBlueCircle.IsChecked.Value)
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
-					webFishEye.IndicatorSource = image;
+					webFishEye.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
 					strGlobal[1] = "Blue Circle";
 				}
 				else if (this.rdoGlobalBlueTriangle.IsChecked.Value)
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Triangle.png", UriKind.Relative));
-					webFishEye.IndicatorSource = image;
+					webFishEye.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/Blue Triangle.png", UriKind.Relative));
 					strGlobal[1] = "Blue Triangle";
 				}
 				else if (this.rdoGlobalWhiteCircle.IsChecked.Value)
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/White Circle.png", UriKind.Relative));
-					webFishEye.IndicatorSource = image;
+					webFishEye.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/White Circle.png", UriKind.Relative));
 					strGlobal[1] = "White Circle";
 				}
 				else if (this.rdoGlobalWhiteTriangle.IsChecked.Value)
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/White Triangle.png", UriKind.Relative));
-					webFishEye.IndicatorSource = image;
+					webFishEye.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/White Triangle.png", UriKind.Relative));
 					strGlobal[1] = "White Triangle";
 				}
 
@@ -136,39 +130,33 @@ namespace Sirius2.WebFishEye
 				}
 				else if (this.rdoIndividualTemplate1.IsChecked.Value)
 				{
-					DataTemplate tempTemplate = this.Resources["Template1"] as DataTemplate;
-					webFishEyeButton.IndicatorTemplate = tempTemplate;
+					webFishEyeButton.IndicatorTemplate = this.Resources["Template1"] as DataTemplate;
 					strIndividual[0] = "Template1";
 				}
 				else if (this.rdoIndividualTemplate2.IsChecked.Value)
 				{
-					DataTemplate tempTemplate = this.Resources["Template2"] as DataTemplate;
-					webFishEyeButton.IndicatorTemplate = tempTemplate;
+					webFishEyeButton.IndicatorTemplate = this.Resources["Template2"] as DataTemplate;
 					strIndividual[0] = "Template2";
 				}
 
 				if (this.rdoIndividualBlueCircle.IsChecked.Value)
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
-					webFishEyeButton.IndicatorSource = image;
+					webFishEyeButton.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
 					strIndividual[1] = "Blue Circle";
 				}
 				else if (this.rdoIndividualBlueTriangle.IsChecked.Value)
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Triangle.png", UriKind.Relative));
-					webFishEyeButton.IndicatorSource = image;
+					webFishEyeButton.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/Blue Triangle.png", UriKind.Relative));
 					strIndividual[1] = "Blue Triangle";
 				}
 				else if (this.rdoIndividualWhiteCircle.IsChecked.Value)
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/White Circle.png", UriKind.Relative));
-					webFishEyeButton.IndicatorSource = image;
+					webFishEyeButton.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/White Circle.png", UriKind.Relative));
 					strIndividual[1] = "White Circle";
 				}
 				else if (this.rdoIndividualWhiteTriangle.IsChecked.Value)
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/White Triangle.png", UriKind.Relative));
-					webFishEyeButton.IndicatorSource = image;
+					webFishEyeButton.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/White Triangle.png", UriKind.Relative));
 					strIndividual[1] = "White Triangle";
 				}
 
@@ -239,17 +227,16 @@ namespace Sirius2.WebFishEye
 				webFishEye.IndicatorTemplate = null;
 				this.rdoGlobalNone.IsChecked = true;
 
-				var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
-				webFishEye.IndicatorSource = image;
+				webFishEye.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
 				this.rdoGlobalBlueCircle.IsChecked = true;
 			}
 			else
 			{
 				// The Tag is expected to be the two-element string array written by OnApply. A
 				// null slot, from a group with no radio checked, leaves that group unchanged.
-				var str = webFishEye.Tag as string[];
-				var globalTemplate = str[0];
-				var globalImage = str[1];
+				var strGlobal = webFishEye.Tag as string[];
+				var globalTemplate = strGlobal[0];
+				var globalImage = strGlobal[1];
 
 				if (globalTemplate == "None")
 				{
@@ -258,39 +245,33 @@ namespace Sirius2.WebFishEye
 				}
 				else if (globalTemplate == "Template1")
 				{
-					DataTemplate tempTemplate = this.Resources["Template1"] as DataTemplate;
-					webFishEye.IndicatorTemplate = tempTemplate;
+					webFishEye.IndicatorTemplate = this.Resources["Template1"] as DataTemplate;
 					this.rdoGlobalTemplate1.IsChecked = true;
 				}
 				else if (globalTemplate == "Template2")
 				{
-					DataTemplate tempTemplate = this.Resources["Template2"] as DataTemplate;
-					webFishEye.IndicatorTemplate = tempTemplate;
+					webFishEye.IndicatorTemplate = this.Resources["Template2"] as DataTemplate;
 					this.rdoGlobalTemplate2.IsChecked = true;
 				}
 
 				if (globalImage == "Blue Circle")
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
-					webFishEye.IndicatorSource = image;
+					webFishEye.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
 					this.rdoGlobalBlueCircle.IsChecked = true;
 				}
 				else if (globalImage == "Blue Triangle")
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Triangle.png", UriKind.Relative));
-					webFishEye.IndicatorSource = image;
+					webFishEye.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/Blue Triangle.png", UriKind.Relative));
 					this.rdoGlobalBlueTriangle.IsChecked = true;
 				}
 				else if (globalImage == "White Circle")
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/White Circle.png", UriKind.Relative));
-					webFishEye.IndicatorSource = image;
+					webFishEye.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/White Circle.png", UriKind.Relative));
 					this.rdoGlobalWhiteCircle.IsChecked = true;
 				}
 				else if (globalImage == "White Triangle")
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/White Triangle.png", UriKind.Relative));
-					webFishEye.IndicatorSource = image;
+					webFishEye.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/White Triangle.png", UriKind.Relative));
 					this.rdoGlobalWhiteTriangle.IsChecked = true;
 				}
 			}
@@ -338,15 +319,14 @@ namespace Sirius2.WebFishEye
 				webFishEyeButton.IndicatorTemplate = null;
 				this.rdoIndividualNone.IsChecked = true;
 
-				var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
-				webFishEyeButton.IndicatorSource = image;
+				webFishEyeButton.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
 				this.rdoIndividualBlueCircle.IsChecked = true;
 			}
 			else
 			{
-				var str = webFishEyeButton.Tag as string[];
-				var individualTemplate = str[0];
-				var individualImage = str[1];
+				var strIndividual = webFishEyeButton.Tag as string[];
+				var individualTemplate = strIndividual[0];
+				var individualImage = strIndividual[1];
 
 				if (individualTemplate == "None")
 				{
@@ -355,39 +335,33 @@ namespace Sirius2.WebFishEye
 				}
 				else if (individualTemplate == "Template1")
 				{
-					DataTemplate tempTemplate = this.Resources["Template1"] as DataTemplate;
-					webFishEyeButton.IndicatorTemplate = tempTemplate;
+					webFishEyeButton.IndicatorTemplate = this.Resources["Template1"] as DataTemplate;
 					this.rdoIndividualTemplate1.IsChecked = true;
 				}
 				else if (individualTemplate == "Template2")
 				{
-					DataTemplate tempTemplate = this.Resources["Template2"] as DataTemplate;
-					webFishEyeButton.IndicatorTemplate = tempTemplate;
+					webFishEyeButton.IndicatorTemplate = this.Resources["Template2"] as DataTemplate;
 					this.rdoIndividualTemplate2.IsChecked = true;
 				}
 
 				if (individualImage == "Blue Circle")
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
-					webFishEyeButton.IndicatorSource = image;
+					webFishEyeButton.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
 					this.rdoIndividualBlueCircle.IsChecked = true;
 				}
 				else if (individualImage == "Blue Triangle")
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Triangle.png", UriKind.Relative));
-					webFishEyeButton.IndicatorSource = image;
+					webFishEyeButton.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/Blue Triangle.png", UriKind.Relative));
 					this.rdoIndividualBlueTriangle.IsChecked = true;
 				}
 				else if (individualImage == "White Circle")
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/White Circle.png", UriKind.Relative));
-					webFishEyeButton.IndicatorSource = image;
+					webFishEyeButton.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/White Circle.png", UriKind.Relative));
 					this.rdoIndividualWhiteCircle.IsChecked = true;
 				}
 				else if (individualImage == "White Triangle")
 				{
-					var image = new BitmapImage(new Uri("../../Images/Indicators/White Triangle.png", UriKind.Relative));
-					webFishEyeButton.IndicatorSource = image;
+					webFishEyeButton.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/White Triangle.png", UriKind.Relative));
 					this.rdoIndividualWhiteTriangle.IsChecked = true;
 				}
 			}
@@ -410,8 +384,7 @@ namespace Sirius2.WebFishEye
 			webFishEye.IndicatorMode = WebFishEyeIndicatorMode.Image;
 
 			webFishEye.IndicatorTemplate = null;
-			var image = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
-			webFishEye.IndicatorSource = image;
+			webFishEye.IndicatorSource = new BitmapImage(new Uri("../../Images/Indicators/Blue Circle.png", UriKind.Relative));
 
 			// Clearing the Tags sends the next OnLoad down its null-Tag branch for both the
 			// control and the button.

@@ -29,7 +29,7 @@ namespace Sirius2.WebFishEye
                 _fishEye.ButtonsSource = BindingManager.GetEmployees();
                 DetailForm.Visibility = System.Windows.Visibility.Collapsed;
             }
-            OpenAnimation.Completed += (s2,e2) =>
+            OpenAnimation.Completed += (sender, e) =>
             {
                 PasswordElement.TextBoxElement.Focus();
             };

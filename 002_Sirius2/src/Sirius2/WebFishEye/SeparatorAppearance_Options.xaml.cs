@@ -18,7 +18,7 @@ namespace Sirius2.WebFishEye
 			NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
 			// Button index 1 is the one the individual settings edit. OnLoad and OnReset use the
 			// same index, so keep all three in step.
-			WebFishEyeButton webFishEyeButton = webFishEye.Buttons[1] as WebFishEyeButton;
+			WebFishEyeButton webFishEyeButton = webFishEye.Buttons[1];
 			try
 			{
 				// The global mode has no DefaultMode choice. If neither radio is checked, the
@@ -57,7 +57,7 @@ namespace Sirius2.WebFishEye
 		public void OnLoad(ISample sample)
 		{
             NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
-			WebFishEyeButton webFishEyeButton = webFishEye.Buttons[1] as WebFishEyeButton;
+			WebFishEyeButton webFishEyeButton = webFishEye.Buttons[1];
 
 			// A mode with no matching radio leaves the current selection unchanged.
 			switch (webFishEye.SeparatorMode)
@@ -81,7 +81,7 @@ namespace Sirius2.WebFishEye
 		public void OnReset(ISample sample)
 		{
             NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
-			WebFishEyeButton webFishEyeButton = webFishEye.Buttons[1] as WebFishEyeButton;
+			WebFishEyeButton webFishEyeButton = webFishEye.Buttons[1];
 			webFishEye.SeparatorMode = WebFishEyeSeparatorMode.IncludeReflection;
 			webFishEye.SeparatorHeight = 80;
 			webFishEye.SeparatorWidth = 24;

@@ -21,19 +21,19 @@ namespace Sirius2.WebFishEye
         {
             // If the first child is not a WebFishEye, this is null, and the first assignment in
             // the try throws into the alert below.
-            NorroRa.Silverlight.WebAqua.WebFishEye _WebFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
 
             try
             {
-                _WebFishEye.StackArcDegree = sldArcDegree.Value;
+                webFishEye.StackArcDegree = sldArcDegree.Value;
                 // Only rdoLeft is read, so every other state selects Right. IsChecked.Value throws
                 // when IsChecked is null, and the catch reports that.
-                _WebFishEye.StackArcDirection = rdoLeft.IsChecked.Value ? WebFishEyeStackArcDirection.Left : WebFishEyeStackArcDirection.Right;
-                _WebFishEye.StackButtonSize = sldStackButtonSize.Value;
-                _WebFishEye.StackButtonSpeedRatio = sldSpeedRatio.Value;
+                webFishEye.StackArcDirection = rdoLeft.IsChecked.Value ? WebFishEyeStackArcDirection.Left : WebFishEyeStackArcDirection.Right;
+                webFishEye.StackButtonSize = sldStackButtonSize.Value;
+                webFishEye.StackButtonSpeedRatio = sldSpeedRatio.Value;
                 // The refresh runs after all four properties are set, so it sees the complete new
                 // set.
-                _WebFishEye.RefreshUIElement();
+                webFishEye.RefreshUIElement();
                 return true;
             }
             catch (Exception ex)
@@ -45,12 +45,12 @@ namespace Sirius2.WebFishEye
 
         public void OnLoad(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebFishEye _WebFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
 
             // This copies the control's current values into the panel, so it shows whatever
             // OnApply or OnReset last set.
-            sldArcDegree.Value = _WebFishEye.StackArcDegree;
-            if (_WebFishEye.StackArcDirection == WebFishEyeStackArcDirection.Left)
+            sldArcDegree.Value = webFishEye.StackArcDegree;
+            if (webFishEye.StackArcDirection == WebFishEyeStackArcDirection.Left)
             {
                 rdoLeft.IsChecked = true;
             }
@@ -58,21 +58,21 @@ namespace Sirius2.WebFishEye
             {
                 rdoRight.IsChecked = true;
             }
-            sldStackButtonSize.Value = _WebFishEye.StackButtonSize;
-            sldSpeedRatio.Value = _WebFishEye.StackButtonSpeedRatio;
+            sldStackButtonSize.Value = webFishEye.StackButtonSize;
+            sldSpeedRatio.Value = webFishEye.StackButtonSpeedRatio;
         }
 
         public void OnReset(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebFishEye _WebFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
 
             // Defaults are arc 3, direction Right, button size 48 and speed ratio 1.5. The sliders
             // and radios are not updated here.
-            _WebFishEye.StackArcDegree = 3;
-            _WebFishEye.StackArcDirection = WebFishEyeStackArcDirection.Right;
-            _WebFishEye.StackButtonSize = 48;
-            _WebFishEye.StackButtonSpeedRatio = 1.5;
-            _WebFishEye.RefreshUIElement();
+            webFishEye.StackArcDegree = 3;
+            webFishEye.StackArcDirection = WebFishEyeStackArcDirection.Right;
+            webFishEye.StackButtonSize = 48;
+            webFishEye.StackButtonSpeedRatio = 1.5;
+            webFishEye.RefreshUIElement();
         }
     }
 }

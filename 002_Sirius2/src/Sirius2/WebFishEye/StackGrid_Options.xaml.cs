@@ -15,30 +15,30 @@ namespace Sirius2.WebFishEye
 
         public bool OnApply(ISample sample)
         {
-            var fl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            var webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
             try
             {
-                fl.StackButtonSize = sldStackButtonSize.Value;
-                fl.StackButtonSpeedRatio = sldSpeedRatio.Value;
+                webFishEye.StackButtonSize = sldStackButtonSize.Value;
+                webFishEye.StackButtonSpeedRatio = sldSpeedRatio.Value;
                 // Slider values are doubles, and the cast truncates, so 3.7 becomes 3 columns.
-                fl.StackGridColumn = (int)sldGridColumn.Value;
-                fl.StackGridRow = (int)sldGridRow.Value;
-                fl.StackGridItemSpace = sldItemSpace.Value;
+                webFishEye.StackGridColumn = (int)sldGridColumn.Value;
+                webFishEye.StackGridRow = (int)sldGridRow.Value;
+                webFishEye.StackGridItemSpace = sldItemSpace.Value;
 
                 // The final else makes MaxRow the fallback when no other radio is checked. A mode
                 // is therefore always assigned, unlike the flipping panel.
                 if (rdoGrid.IsChecked.Value)
-                    fl.StackGridMode = WebFishEyeStackGridMode.Grid;
+                    webFishEye.StackGridMode = WebFishEyeStackGridMode.Grid;
                 else if (rdoAutoColumn.IsChecked.Value)
-                    fl.StackGridMode = WebFishEyeStackGridMode.AutoColumn;
+                    webFishEye.StackGridMode = WebFishEyeStackGridMode.AutoColumn;
                 else if (rdoAutoRow.IsChecked.Value)
-                    fl.StackGridMode = WebFishEyeStackGridMode.AutoRow;
+                    webFishEye.StackGridMode = WebFishEyeStackGridMode.AutoRow;
                 else if (rdoMaxColumn.IsChecked.Value)
-                    fl.StackGridMode = WebFishEyeStackGridMode.MaxColumn;
+                    webFishEye.StackGridMode = WebFishEyeStackGridMode.MaxColumn;
                 else
-                    fl.StackGridMode = WebFishEyeStackGridMode.MaxRow;
+                    webFishEye.StackGridMode = WebFishEyeStackGridMode.MaxRow;
 
-                fl.RefreshUIElement();
+                webFishEye.RefreshUIElement();
                 return true;
             }
             catch (System.Exception ex)
@@ -50,15 +50,15 @@ namespace Sirius2.WebFishEye
 
         public void OnLoad(ISample sample)
         {
-            var fl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
-            sldStackButtonSize.Value = fl.StackButtonSize;
-            sldSpeedRatio.Value = fl.StackButtonSpeedRatio;
+            var webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            sldStackButtonSize.Value = webFishEye.StackButtonSize;
+            sldSpeedRatio.Value = webFishEye.StackButtonSpeedRatio;
             // The int grid counts widen to double for the sliders without loss.
-            sldGridColumn.Value = fl.StackGridColumn;
-            sldGridRow.Value = fl.StackGridRow;
-            sldItemSpace.Value = fl.StackGridItemSpace;
+            sldGridColumn.Value = webFishEye.StackGridColumn;
+            sldGridRow.Value = webFishEye.StackGridRow;
+            sldItemSpace.Value = webFishEye.StackGridItemSpace;
 
-            switch (fl.StackGridMode)
+            switch (webFishEye.StackGridMode)
             {
                 case WebFishEyeStackGridMode.Grid:
                     rdoGrid.IsChecked = true;
@@ -88,14 +88,14 @@ namespace Sirius2.WebFishEye
         /// </summary>
         public void OnReset(ISample sample)
         {
-            var fl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
-            fl.StackButtonSize = 48;
-            fl.StackButtonSpeedRatio = 1.5;
-            fl.StackGridColumn = 4;
-            fl.StackGridRow = 3;
-            fl.StackGridItemSpace = 8;
-            fl.StackGridMode = WebFishEyeStackGridMode.Grid;
-            fl.RefreshUIElement();
+            var webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            webFishEye.StackButtonSize = 48;
+            webFishEye.StackButtonSpeedRatio = 1.5;
+            webFishEye.StackGridColumn = 4;
+            webFishEye.StackGridRow = 3;
+            webFishEye.StackGridItemSpace = 8;
+            webFishEye.StackGridMode = WebFishEyeStackGridMode.Grid;
+            webFishEye.RefreshUIElement();
         }
     }
 }

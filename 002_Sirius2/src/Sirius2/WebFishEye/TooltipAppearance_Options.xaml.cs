@@ -23,8 +23,8 @@ namespace Sirius2.WebFishEye
 			
 			// Callers must pass a sample whose main control is a WebFishEye with at least one
 			// button. These two lines sit outside the try, so failures here are not caught below.
-			NorroRa.Silverlight.WebAqua.WebFishEye Ctrl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye ;
-			WebFishEyeButton Btn =  Ctrl.Buttons[0] ;
+			NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye ;
+			WebFishEyeButton webFishEyeButton =  webFishEye.Buttons[0] ;
 
 			try
 			{
@@ -32,23 +32,23 @@ namespace Sirius2.WebFishEye
 				// IsChecked is a nullable bool and Value throws if it is null; the catch turns
 				// that into an alert. When Auto is unchecked, the mode is always Fix.
 				if ( rdoAuto.IsChecked.Value )
-					Ctrl.TooltipMode = WebFishEyeTooltipMode.Auto ;
+					webFishEye.TooltipMode = WebFishEyeTooltipMode.Auto ;
 				else
-					Ctrl.TooltipMode = WebFishEyeTooltipMode.Fix ;
+					webFishEye.TooltipMode = WebFishEyeTooltipMode.Fix ;
 
-				Ctrl.TooltipPosition = sldGlobalPosition.Value ;
+				webFishEye.TooltipPosition = sldGlobalPosition.Value ;
 
 				if ( rdoGlobalSirius2.IsChecked.Value )
 				{
 					// Tag records which style was applied because the style objects are rebuilt
 					// each time; OnLoad reads this string back to pick the radio button, so it
 					// must match the case labels there exactly.
-					Ctrl.Tag = "Sirius 2" ;
+					webFishEye.Tag = "Sirius 2" ;
 
 					// Each branch builds new TextBlock and Rectangle instances, because a
 					// Silverlight element can have only one parent and cannot be shared between
 					// the bar and its button.
-					TextBlock T = new TextBlock()
+					TextBlock tooltipText = new TextBlock()
 						{
 							Foreground = new SolidColorBrush( Color.FromArgb( 124 , 255 , 255 , 255 ) ) ,
 							FontFamily = new FontFamily( "Myriad Pro" ) ,
@@ -56,7 +56,7 @@ namespace Sirius2.WebFishEye
 							Margin = new Thickness( 20 , 0 , 20 , 0 )
 						} ;
 
-					Rectangle R = new Rectangle()
+					Rectangle tooltipBackground = new Rectangle()
 						{
 							RadiusX = 3 ,
 							RadiusY = 3 ,
@@ -76,15 +76,15 @@ namespace Sirius2.WebFishEye
 							} 
 						} ;
 
-					Ctrl.TooltipBackgroundObject = R ;
-					Ctrl.TooltipTextObject = T ;
+					webFishEye.TooltipBackgroundObject = tooltipBackground ;
+					webFishEye.TooltipTextObject = tooltipText ;
 
 				}
 				else if ( rdoGlobalSirius1.IsChecked.Value )
 				{
-					Ctrl.Tag = "Sirius 1" ;
+					webFishEye.Tag = "Sirius 1" ;
 
-					TextBlock T = new TextBlock()
+					TextBlock tooltipText = new TextBlock()
 					{
 						FontFamily = new FontFamily( "Verdana" ) , 
 						Foreground = new SolidColorBrush( Color.FromArgb( 255 , 255 , 255 , 255 ) ) , 
@@ -93,27 +93,27 @@ namespace Sirius2.WebFishEye
 					};
 
 					// Alpha 80 of 255 gives a fill about 31% opaque.
-					Rectangle R = new Rectangle(){ RadiusX = 6 , RadiusY = 6 , Fill = new SolidColorBrush( Color.FromArgb( 80 , 100 , 149 , 237 ) ) } ;
+					Rectangle tooltipBackground = new Rectangle(){ RadiusX = 6 , RadiusY = 6 , Fill = new SolidColorBrush( Color.FromArgb( 80 , 100 , 149 , 237 ) ) } ;
 					
-					Ctrl.TooltipBackgroundObject = R ;
-					Ctrl.TooltipTextObject = T ;
+					webFishEye.TooltipBackgroundObject = tooltipBackground ;
+					webFishEye.TooltipTextObject = tooltipText ;
 
 				}
 				else if ( rdoGlobalDefault.IsChecked.Value )
 				{
-					Ctrl.Tag = "Default" ;
+					webFishEye.Tag = "Default" ;
 
-					Ctrl.TooltipBackgroundObject = null ;
-					Ctrl.TooltipTextObject = null ;
+					webFishEye.TooltipBackgroundObject = null ;
+					webFishEye.TooltipTextObject = null ;
 				}
 
-				Btn.TooltipPosition = sldIndividualPosition.Value ;
+				webFishEyeButton.TooltipPosition = sldIndividualPosition.Value ;
 
 				if ( rdoIndividualSirius2.IsChecked.Value )
 				{
-					Btn.Tag = "Sirius 2";
+					webFishEyeButton.Tag = "Sirius 2";
 
-					TextBlock T = new TextBlock()
+					TextBlock tooltipText = new TextBlock()
 					{
 						Foreground = new SolidColorBrush( Color.FromArgb( 124 , 255 , 255 , 255 ) ) ,
 						FontFamily = new FontFamily( "Myriad Pro" ) ,
@@ -121,7 +121,7 @@ namespace Sirius2.WebFishEye
 						Margin = new Thickness( 20 , 0 , 20 , 0 )
 					};
 
-					Rectangle R = new Rectangle()
+					Rectangle tooltipBackground = new Rectangle()
 						{
 							RadiusX = 3 ,
 							RadiusY = 3 ,
@@ -141,14 +141,14 @@ namespace Sirius2.WebFishEye
 							} 
 						};
 
-					Btn.TooltipBackgroundObject = R ;
-					Btn.TooltipTextObject = T ;
+					webFishEyeButton.TooltipBackgroundObject = tooltipBackground ;
+					webFishEyeButton.TooltipTextObject = tooltipText ;
 				}
 				else if ( rdoIndividualSirius1.IsChecked.Value )
 				{
-					Btn.Tag = "Sirius 1";
+					webFishEyeButton.Tag = "Sirius 1";
 
-					TextBlock T = new TextBlock()
+					TextBlock tooltipText = new TextBlock()
 					{
 						FontFamily = new FontFamily( "Verdana" ) , 
 						Foreground = new SolidColorBrush( Color.FromArgb( 255 , 255 , 255 , 255 ) ) , 
@@ -156,27 +156,27 @@ namespace Sirius2.WebFishEye
 						Margin = new Thickness( 8 , 4 , 8 , 4 )
 					};
 
-					Rectangle R = new Rectangle()
+					Rectangle tooltipBackground = new Rectangle()
 						{ 
 							RadiusX = 6 , 
 							RadiusY = 6 , 
 							Fill = new SolidColorBrush( Color.FromArgb( 80 , 100 , 149 , 237 ) ) 
 						} ;
 
-					Btn.TooltipBackgroundObject = R ;
-					Btn.TooltipTextObject = T ;
+					webFishEyeButton.TooltipBackgroundObject = tooltipBackground ;
+					webFishEyeButton.TooltipTextObject = tooltipText ;
 				}
 				else if ( rdoIndividualDefault.IsChecked.Value )
 				{
-					Btn.Tag = "Default" ;
+					webFishEyeButton.Tag = "Default" ;
 
-					Btn.TooltipBackgroundObject = null;
-					Btn.TooltipTextObject = null ;
+					webFishEyeButton.TooltipBackgroundObject = null;
+					webFishEyeButton.TooltipTextObject = null ;
 				}
 
 				// One refresh runs after both the bar and the button have changed, so the new
 				// settings appear together.
-				Ctrl.RefreshUIElement();
+				webFishEye.RefreshUIElement();
 
 				return true;
 			}
@@ -194,10 +194,10 @@ namespace Sirius2.WebFishEye
 		public void OnLoad(ISample sample)
 		{
 			
-			NorroRa.Silverlight.WebAqua.WebFishEye Ctrl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye ;
-			WebFishEyeButton Btn = Ctrl.Buttons[0] ;
+			NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye ;
+			WebFishEyeButton webFishEyeButton = webFishEye.Buttons[0] ;
 
-			switch ( Ctrl.TooltipMode )
+			switch ( webFishEye.TooltipMode )
 			{
 				case WebFishEyeTooltipMode.Auto :
 					rdoAuto.IsChecked = true ;
@@ -210,16 +210,16 @@ namespace Sirius2.WebFishEye
 					break;
 			}
 
-			sldGlobalPosition.Value = Ctrl.TooltipPosition ;
-			sldIndividualPosition.Value = Btn.TooltipPosition ;
+			sldGlobalPosition.Value = webFishEye.TooltipPosition ;
+			sldIndividualPosition.Value = webFishEyeButton.TooltipPosition ;
 
 			// A null Tag means no style has been recorded yet, so the panel selects Sirius 2 and
 			// also builds and assigns that style to the bar itself, not just the radio button. A
 			// recorded Sirius 2 style is restored the same way.
-			if ( Ctrl.Tag == null || Ctrl.Tag as string == "Sirius 2" )
+			if ( webFishEye.Tag == null || webFishEye.Tag as string == "Sirius 2" )
 			{
 				rdoGlobalSirius2.IsChecked = true ;
-				TextBlock T1 = new TextBlock()
+				TextBlock tooltipText = new TextBlock()
 				{
 					Foreground = new SolidColorBrush( Color.FromArgb( 124 , 255 , 255 , 255 ) ) ,
 					FontFamily = new FontFamily( "Myriad Pro" ) ,
@@ -227,7 +227,7 @@ namespace Sirius2.WebFishEye
 					Margin = new Thickness( 20 , 0 , 20 , 0 )
 				} ;
 
-				Rectangle R1 = new Rectangle()
+				Rectangle tooltipBackground = new Rectangle()
 				{
 					RadiusX = 3 ,
 					RadiusY = 3 ,
@@ -247,17 +247,17 @@ namespace Sirius2.WebFishEye
 					} 
 				} ;
 
-				Ctrl.TooltipBackgroundObject = R1 ;
-				Ctrl.TooltipTextObject = T1 ;
+				webFishEye.TooltipBackgroundObject = tooltipBackground ;
+				webFishEye.TooltipTextObject = tooltipText ;
 			}
 			else
 			{
-				string TagVal = Ctrl.Tag as string;
+				string TagVal = webFishEye.Tag as string;
 				switch ( TagVal )
 				{
 					case "Sirius 1" :
 						rdoGlobalSirius1.IsChecked = true;
-						TextBlock T = new TextBlock()
+						TextBlock tooltipText = new TextBlock()
 						{
 							FontFamily = new FontFamily( "Verdana" ) , 
 							Foreground = new SolidColorBrush( Color.FromArgb( 255 , 255 , 255 , 255 ) ) , 
@@ -265,25 +265,25 @@ namespace Sirius2.WebFishEye
 							Margin = new Thickness( 8 , 4 , 8 , 4 )
 						};
 
-						Rectangle R = new Rectangle(){ RadiusX = 6, RadiusY=6 , Fill = new SolidColorBrush( Color.FromArgb( 80 , 100 , 149 , 237 ) ) } ;
+						Rectangle tooltipBackground = new Rectangle(){ RadiusX = 6, RadiusY=6 , Fill = new SolidColorBrush( Color.FromArgb( 80 , 100 , 149 , 237 ) ) } ;
 
-						Ctrl.TooltipBackgroundObject = R ;
-						Ctrl.TooltipTextObject = T ;
+						webFishEye.TooltipBackgroundObject = tooltipBackground ;
+						webFishEye.TooltipTextObject = tooltipText ;
 						break ;
 					case "Default" :
 						rdoGlobalDefault.IsChecked = true;
-						Ctrl.TooltipBackgroundObject = null ;
-						Ctrl.TooltipTextObject = null ;
+						webFishEye.TooltipBackgroundObject = null ;
+						webFishEye.TooltipTextObject = null ;
 						break ;
 					default :
 						break ;
 				}
 			}
 
-			if ( Btn.Tag == null || Btn.Tag as string == "Sirius 2" )
+			if ( webFishEyeButton.Tag == null || webFishEyeButton.Tag as string == "Sirius 2" )
 			{
 				rdoIndividualSirius2.IsChecked = true ;
-				TextBlock T1 = new TextBlock()
+				TextBlock tooltipText = new TextBlock()
 				{
 					Foreground = new SolidColorBrush( Color.FromArgb( 124 , 255 , 255 , 255 ) ) ,
 					FontFamily = new FontFamily( "Myriad Pro" ) ,
@@ -291,7 +291,7 @@ namespace Sirius2.WebFishEye
 					Margin = new Thickness( 20 , 0 , 20 , 0 )
 				} ;
 
-				Rectangle R1 = new Rectangle()
+				Rectangle tooltipBackground = new Rectangle()
 				{
 					RadiusX = 3 ,
 					RadiusY = 3 ,
@@ -311,17 +311,17 @@ namespace Sirius2.WebFishEye
 					} 
 				} ;
 
-				Btn.TooltipBackgroundObject = R1;
-				Btn.TooltipTextObject = T1 ;
+				webFishEyeButton.TooltipBackgroundObject = tooltipBackground;
+				webFishEyeButton.TooltipTextObject = tooltipText ;
 			}
 			else
 			{
-				string TagVal = Btn.Tag as string;
+				string TagVal = webFishEyeButton.Tag as string;
 				switch ( TagVal )
 				{
 					case "Sirius 1" :
 						rdoIndividualSirius1.IsChecked = true ;
-						TextBlock T = new TextBlock()
+						TextBlock tooltipText = new TextBlock()
 						{
 							FontFamily = new FontFamily( "Verdana" ) , 
 							Foreground = new SolidColorBrush( Color.FromArgb( 255 , 255 , 255 , 255 ) ) , 
@@ -329,15 +329,15 @@ namespace Sirius2.WebFishEye
 							Margin = new Thickness( 8 , 4 , 8 , 4 )
 						};
 
-						Rectangle R = new Rectangle(){ RadiusX = 6 , RadiusY = 6 , Fill = new SolidColorBrush( Color.FromArgb( 80 , 100 , 149 , 237 ) ) } ;
+						Rectangle tooltipBackground = new Rectangle(){ RadiusX = 6 , RadiusY = 6 , Fill = new SolidColorBrush( Color.FromArgb( 80 , 100 , 149 , 237 ) ) } ;
 
-						Btn.TooltipBackgroundObject = R ;
-						Btn.TooltipTextObject = T ;
+						webFishEyeButton.TooltipBackgroundObject = tooltipBackground ;
+						webFishEyeButton.TooltipTextObject = tooltipText ;
 						break ;
 					case "Default" :
 						rdoIndividualDefault.IsChecked = true;
-						Btn.TooltipBackgroundObject = null ;
-						Btn.TooltipTextObject = null ;
+						webFishEyeButton.TooltipBackgroundObject = null ;
+						webFishEyeButton.TooltipTextObject = null ;
 						break ;
 					default :
 						break ;
@@ -349,21 +349,21 @@ namespace Sirius2.WebFishEye
 		public void OnReset(ISample sample)
 		{
 			
-			NorroRa.Silverlight.WebAqua.WebFishEye Ctrl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye ;
-			WebFishEyeButton Btn = Ctrl.Buttons[0] ;
+			NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye ;
+			WebFishEyeButton webFishEyeButton = webFishEye.Buttons[0] ;
 
-			Ctrl.TooltipMode = WebFishEyeTooltipMode.Fix ;
-			Ctrl.TooltipPosition = 5;
-			Ctrl.TooltipBackgroundObject = null ;
-			Ctrl.TooltipTextObject = null ;
+			webFishEye.TooltipMode = WebFishEyeTooltipMode.Fix ;
+			webFishEye.TooltipPosition = 5;
+			webFishEye.TooltipBackgroundObject = null ;
+			webFishEye.TooltipTextObject = null ;
 			// Clearing both Tags means the next OnLoad treats the bar and the button as unstyled
 			// and assigns them the Sirius 2 look.
-			Ctrl.Tag = null ;
-			Btn.TooltipBackgroundObject = null ;
-			Btn.TooltipTextObject = null ;
-			Btn.Tag = null ;
+			webFishEye.Tag = null ;
+			webFishEyeButton.TooltipBackgroundObject = null ;
+			webFishEyeButton.TooltipTextObject = null ;
+			webFishEyeButton.Tag = null ;
 
-			Ctrl.RefreshUIElement();
+			webFishEye.RefreshUIElement();
 			
 		}
 

@@ -44,34 +44,34 @@ namespace Sirius2.WebFishEye
                 // IsChecked is a nullable bool and Value throws when it is null, which lands in
                 // the catch below. If neither Yes nor No is checked, the setting is left
                 // unchanged.
-                if (rdoGlobalYes.IsChecked.Value == true)
+                if (rdoGlobalYes.IsChecked.Value)
                     fish.CustomEffectEnabled = WebFishEyeBooleanValue.True;
-                else if (rdoGlobalNo.IsChecked.Value == true)
+                else if (rdoGlobalNo.IsChecked.Value)
                     fish.CustomEffectEnabled = WebFishEyeBooleanValue.False;
 
                 // Because of the final else, anything but the first three choices, including
                 // nothing checked, selects CustomEffect3.
-                if (rdoGlobalNone.IsChecked.Value == true)
+                if (rdoGlobalNone.IsChecked.Value)
                     fish.CustomEffectName = "";
-                else if (rdoGlobalSample1.IsChecked.Value == true)
+                else if (rdoGlobalSample1.IsChecked.Value)
                     fish.CustomEffectName = "CustomEffect1";
-                else if (rdoGlobalSample2.IsChecked.Value == true)
+                else if (rdoGlobalSample2.IsChecked.Value)
                     fish.CustomEffectName = "CustomEffect2";
                 else
                     fish.CustomEffectName = "CustomEffect3";
 
-                if (rdoIndividualDefaultEnable.IsChecked.Value == true)
+                if (rdoIndividualDefaultEnable.IsChecked.Value)
                     button.CustomEffectEnabled = WebFishEyeBooleanValue.Default;
-                else if (rdoIndividualYes.IsChecked.Value == true)
+                else if (rdoIndividualYes.IsChecked.Value)
                     button.CustomEffectEnabled = WebFishEyeBooleanValue.True;
-                else if (rdoIndividualNo.IsChecked.Value == true)
+                else if (rdoIndividualNo.IsChecked.Value)
                     button.CustomEffectEnabled = WebFishEyeBooleanValue.False;
 
-                if (rdoIndividualNone.IsChecked.Value == true)
+                if (rdoIndividualNone.IsChecked.Value)
                     button.CustomEffectName = "";
-                else if (rdoIndividualSample1.IsChecked.Value == true)
+                else if (rdoIndividualSample1.IsChecked.Value)
                     button.CustomEffectName = "CustomEffect1";
-                else if (rdoIndividualSample2.IsChecked.Value == true)
+                else if (rdoIndividualSample2.IsChecked.Value)
                     button.CustomEffectName = "CustomEffect2";
                 else
                     button.CustomEffectName = "CustomEffect3";

@@ -15,40 +15,40 @@ namespace Sirius2.WebFishEye
 
         public bool OnApply(ISample sample)
         {
-            var fl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            var webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
             // This lookup sits outside the try. A null control or an empty Buttons collection
             // throws to the caller instead of showing the alert.
-            var bt = fl.Buttons[0];
+            var webFishEyeButton = webFishEye.Buttons[0];
             try
             {
                 // IsChecked is a nullable bool, and .Value throws inside the try if it is null. If
                 // neither radio in a pair is checked, that property is left unchanged.
                 if (rdoGlobalYes.IsChecked.Value)
-                    fl.FlippingEffectEnabled = WebFishEyeBooleanValue.True;
+                    webFishEye.FlippingEffectEnabled = WebFishEyeBooleanValue.True;
                 else if (rdoGlobalNo.IsChecked.Value)
-                    fl.FlippingEffectEnabled = WebFishEyeBooleanValue.False;
+                    webFishEye.FlippingEffectEnabled = WebFishEyeBooleanValue.False;
 
                 if (rdoGlobalVertical.IsChecked.Value)
-                    fl.FlippingEffectMode = WebFishEyeFlippingMode.Vertical;
+                    webFishEye.FlippingEffectMode = WebFishEyeFlippingMode.Vertical;
                 else if (rdoGlobalHorizontal.IsChecked.Value)
-                    fl.FlippingEffectMode = WebFishEyeFlippingMode.Horizontal;
+                    webFishEye.FlippingEffectMode = WebFishEyeFlippingMode.Horizontal;
 
                 if (rdoIndividualDefaultEnable.IsChecked.Value)
-                    bt.FlippingEffectEnabled = WebFishEyeBooleanValue.Default;
+                    webFishEyeButton.FlippingEffectEnabled = WebFishEyeBooleanValue.Default;
                 else if (rdoIndividualYes.IsChecked.Value)
-                    bt.FlippingEffectEnabled = WebFishEyeBooleanValue.True;
+                    webFishEyeButton.FlippingEffectEnabled = WebFishEyeBooleanValue.True;
                 else if (rdoIndividualNo.IsChecked.Value)
-                    bt.FlippingEffectEnabled = WebFishEyeBooleanValue.False;
+                    webFishEyeButton.FlippingEffectEnabled = WebFishEyeBooleanValue.False;
 
                 // Unlike the global mode, the individual mode has a third choice, Default.
                 if (rdoIndividualDefault.IsChecked.Value)
-                    bt.FlippingEffectMode = WebFishEyeFlippingMode.Default;
+                    webFishEyeButton.FlippingEffectMode = WebFishEyeFlippingMode.Default;
                 else if (rdoIndividualVertical.IsChecked.Value)
-                    bt.FlippingEffectMode = WebFishEyeFlippingMode.Vertical;
+                    webFishEyeButton.FlippingEffectMode = WebFishEyeFlippingMode.Vertical;
                 else if (rdoIndividualHorizontal.IsChecked.Value)
-                    bt.FlippingEffectMode = WebFishEyeFlippingMode.Horizontal;
+                    webFishEyeButton.FlippingEffectMode = WebFishEyeFlippingMode.Horizontal;
 
-                fl.RefreshUIElement();
+                webFishEye.RefreshUIElement();
                 return true;
 
             }
@@ -65,10 +65,10 @@ namespace Sirius2.WebFishEye
         /// </summary>
         public void OnLoad(ISample sample)
         {
-            var fl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
-            var bt = fl.Buttons[0];
+            var webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            var webFishEyeButton = webFishEye.Buttons[0];
 
-            switch (fl.FlippingEffectEnabled)
+            switch (webFishEye.FlippingEffectEnabled)
             {
                 case WebFishEyeBooleanValue.True:
                     rdoGlobalYes.IsChecked = true;
@@ -80,7 +80,7 @@ namespace Sirius2.WebFishEye
             }
             // There is no Default case for the global mode, so a control in Default mode checks
             // neither global mode radio.
-            switch (fl.FlippingEffectMode)
+            switch (webFishEye.FlippingEffectMode)
             {
                 case WebFishEyeFlippingMode.Horizontal:
                     rdoGlobalHorizontal.IsChecked = true;
@@ -91,7 +91,7 @@ namespace Sirius2.WebFishEye
                     break;
             }
 
-            switch (bt.FlippingEffectEnabled)
+            switch (webFishEyeButton.FlippingEffectEnabled)
             {
                 case WebFishEyeBooleanValue.Default:
                     rdoIndividualDefaultEnable.IsChecked = true;
@@ -105,7 +105,7 @@ namespace Sirius2.WebFishEye
                     rdoIndividualNo.IsChecked = true;
                     break;
             }
-            switch (bt.FlippingEffectMode)
+            switch (webFishEyeButton.FlippingEffectMode)
             {
                 case WebFishEyeFlippingMode.Default:
                     rdoIndividualDefault.IsChecked = true;
@@ -127,16 +127,16 @@ namespace Sirius2.WebFishEye
         /// </summary>
         public void OnReset(ISample sample)
         {
-            var fl = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
-            var bt = fl.Buttons[0];
+            var webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            var webFishEyeButton = webFishEye.Buttons[0];
 
-            fl.FlippingEffectEnabled = WebFishEyeBooleanValue.True;
-            fl.FlippingEffectMode = WebFishEyeFlippingMode.Horizontal;
+            webFishEye.FlippingEffectEnabled = WebFishEyeBooleanValue.True;
+            webFishEye.FlippingEffectMode = WebFishEyeFlippingMode.Horizontal;
 
-            bt.FlippingEffectEnabled = WebFishEyeBooleanValue.Default;
-            bt.FlippingEffectMode = WebFishEyeFlippingMode.Default;
+            webFishEyeButton.FlippingEffectEnabled = WebFishEyeBooleanValue.Default;
+            webFishEyeButton.FlippingEffectMode = WebFishEyeFlippingMode.Default;
 
-            fl.RefreshUIElement();
+            webFishEye.RefreshUIElement();
         }
     }
 }

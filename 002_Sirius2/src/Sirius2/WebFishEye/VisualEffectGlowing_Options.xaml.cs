@@ -19,12 +19,12 @@ namespace Sirius2.WebFishEye
         /// </summary>
         public bool OnApply(Classes.ISample sample)
         {
-            WebFishEye MyObject;
-            WebFishEyeButton MyButton;
+            WebFishEye webFishEye;
+            WebFishEyeButton webFishEyeButton;
             bool Result;
 
-            MyObject = sample.GetMainControlObject() as WebFishEye;
-            MyButton = MyObject.Buttons[0];
+            webFishEye = sample.GetMainControlObject() as WebFishEye;
+            webFishEyeButton = webFishEye.Buttons[0];
             try
             {
                 // IsChecked is a nullable bool, so .Value throws when it is null, and the catch
@@ -32,43 +32,43 @@ namespace Sirius2.WebFishEye
                 // its current value.
                 if (rdoGlobalYes.IsChecked.Value)
                 {
-                    MyObject.GlowingEffectEnabled = WebFishEyeBooleanValue.True;
+                    webFishEye.GlowingEffectEnabled = WebFishEyeBooleanValue.True;
                 } 
                 else if (rdoGlobalNo.IsChecked.Value)
                 {
-                    MyObject.GlowingEffectEnabled = WebFishEyeBooleanValue.False;
+                    webFishEye.GlowingEffectEnabled = WebFishEyeBooleanValue.False;
                 }
-                MyObject.GlowingEffectRadius = sldGlobalRadius.Value;
+                webFishEye.GlowingEffectRadius = sldGlobalRadius.Value;
                 // The byte casts drop the fraction, so a slider at 200.7 gives a channel of 200.
-                MyObject.GlowingEffectOuterColor = Color.FromArgb((byte)sldGlobalOuterAlpha.Value, (byte)sldGlobalOuterRed.Value, (byte)sldGlobalOuterGreen.Value, (byte)sldGlobalOuterBlue.Value);
-                MyObject.GlowingEffectInnerColor = Color.FromArgb((byte)sldGlobalInnerAlpha.Value, (byte)sldGlobalInnerRed.Value, (byte)sldGlobalInnerGreen.Value, (byte)sldGlobalInnerBlue.Value);
+                webFishEye.GlowingEffectOuterColor = Color.FromArgb((byte)sldGlobalOuterAlpha.Value, (byte)sldGlobalOuterRed.Value, (byte)sldGlobalOuterGreen.Value, (byte)sldGlobalOuterBlue.Value);
+                webFishEye.GlowingEffectInnerColor = Color.FromArgb((byte)sldGlobalInnerAlpha.Value, (byte)sldGlobalInnerRed.Value, (byte)sldGlobalInnerGreen.Value, (byte)sldGlobalInnerBlue.Value);
                 // Empty is the value paired with the "default" radio, here and in OnLoad.
                 if (rdoIndividualDefaultEnable.IsChecked.Value)
                 {
-                    MyButton.GlowingEffectEnabled = WebFishEyeBooleanValue.Empty;
+                    webFishEyeButton.GlowingEffectEnabled = WebFishEyeBooleanValue.Empty;
                 }
                 else if (rdoIndividualYes.IsChecked.Value)
                 {
-                    MyButton.GlowingEffectEnabled = WebFishEyeBooleanValue.True;
+                    webFishEyeButton.GlowingEffectEnabled = WebFishEyeBooleanValue.True;
                 } 
                 else if (rdoIndividualNo.IsChecked.Value)
                 {
-                    MyButton.GlowingEffectEnabled = WebFishEyeBooleanValue.False;
+                    webFishEyeButton.GlowingEffectEnabled = WebFishEyeBooleanValue.False;
                 }
-                MyButton.GlowingEffectRadius = sldIndividualRadius.Value;
+                webFishEyeButton.GlowingEffectRadius = sldIndividualRadius.Value;
                 // The colour is written only when all four channel sliders are above -1. If any
                 // channel is -1, the button keeps its previous colour.
                 if (sldIndividualOuterAlpha.Value > -1 && sldIndividualOuterBlue.Value > -1 && sldIndividualOuterGreen.Value > -1 && sldIndividualOuterRed.Value > -1)
                 {
-                    MyButton.GlowingEffectOuterColor = Color.FromArgb((byte)sldIndividualOuterAlpha.Value, (byte)sldIndividualOuterRed.Value, (byte)sldIndividualOuterGreen.Value, (byte)sldIndividualOuterBlue.Value);
+                    webFishEyeButton.GlowingEffectOuterColor = Color.FromArgb((byte)sldIndividualOuterAlpha.Value, (byte)sldIndividualOuterRed.Value, (byte)sldIndividualOuterGreen.Value, (byte)sldIndividualOuterBlue.Value);
                 }
                 if (sldIndividualInnerAlpha.Value > -1 && sldIndividualInnerBlue.Value > -1 && sldIndividualInnerGreen.Value > -1 && sldIndividualInnerRed.Value > -1)
                 {
-                    MyButton.GlowingEffectInnerColor = Color.FromArgb((byte)sldIndividualInnerAlpha.Value, (byte)sldIndividualInnerRed.Value, (byte)sldIndividualInnerGreen.Value, (byte)sldIndividualInnerBlue.Value);
+                    webFishEyeButton.GlowingEffectInnerColor = Color.FromArgb((byte)sldIndividualInnerAlpha.Value, (byte)sldIndividualInnerRed.Value, (byte)sldIndividualInnerGreen.Value, (byte)sldIndividualInnerBlue.Value);
                 }
 
                 // Runs after every property is set, so one refresh shows all the changes.
-                MyObject.RefreshUIElement();
+                webFishEye.RefreshUIElement();
 
                 Result = true;
             }
@@ -83,14 +83,14 @@ namespace Sirius2.WebFishEye
 
         public void OnLoad(Classes.ISample sample)
         {
-            WebFishEye MyObject;
-            WebFishEyeButton MyButton;
+            WebFishEye webFishEye;
+            WebFishEyeButton webFishEyeButton;
 
-            MyObject = sample.GetMainControlObject() as WebFishEye;
-            MyButton = MyObject.Buttons[0];
+            webFishEye = sample.GetMainControlObject() as WebFishEye;
+            webFishEyeButton = webFishEye.Buttons[0];
             // There is no Empty case at the dock level, so the global radios stay as they were for
             // that value.
-            switch (MyObject.GlowingEffectEnabled)
+            switch (webFishEye.GlowingEffectEnabled)
             {
                 case WebFishEyeBooleanValue.True:
                     rdoGlobalYes.IsChecked = true;
@@ -102,16 +102,16 @@ namespace Sirius2.WebFishEye
             }
             // The sliders coerce values into their Minimum..Maximum range, so a stored value may
             // not be shown exactly.
-            sldGlobalRadius.Value = MyObject.GlowingEffectRadius;
-            sldGlobalOuterAlpha.Value = MyObject.GlowingEffectOuterColor.A;
-            sldGlobalOuterBlue.Value = MyObject.GlowingEffectOuterColor.B;
-            sldGlobalOuterGreen.Value = MyObject.GlowingEffectOuterColor.G;
-            sldGlobalOuterRed.Value = MyObject.GlowingEffectOuterColor.R;
-            sldGlobalInnerAlpha.Value = MyObject.GlowingEffectInnerColor.A;
-            sldGlobalInnerBlue.Value = MyObject.GlowingEffectInnerColor.B;
-            sldGlobalInnerGreen.Value = MyObject.GlowingEffectInnerColor.G;
-            sldGlobalInnerRed.Value = MyObject.GlowingEffectInnerColor.R;
-            switch (MyButton.GlowingEffectEnabled)
+            sldGlobalRadius.Value = webFishEye.GlowingEffectRadius;
+            sldGlobalOuterAlpha.Value = webFishEye.GlowingEffectOuterColor.A;
+            sldGlobalOuterBlue.Value = webFishEye.GlowingEffectOuterColor.B;
+            sldGlobalOuterGreen.Value = webFishEye.GlowingEffectOuterColor.G;
+            sldGlobalOuterRed.Value = webFishEye.GlowingEffectOuterColor.R;
+            sldGlobalInnerAlpha.Value = webFishEye.GlowingEffectInnerColor.A;
+            sldGlobalInnerBlue.Value = webFishEye.GlowingEffectInnerColor.B;
+            sldGlobalInnerGreen.Value = webFishEye.GlowingEffectInnerColor.G;
+            sldGlobalInnerRed.Value = webFishEye.GlowingEffectInnerColor.R;
+            switch (webFishEyeButton.GlowingEffectEnabled)
             {
                 case WebFishEyeBooleanValue.Empty:
                     rdoIndividualDefaultEnable.IsChecked = true;
@@ -125,15 +125,15 @@ namespace Sirius2.WebFishEye
                     rdoIndividualNo.IsChecked = true;
                     break;
             }
-            sldIndividualRadius.Value = MyButton.GlowingEffectRadius;
-            sldIndividualOuterAlpha.Value = MyButton.GlowingEffectOuterColor.A;
-            sldIndividualOuterBlue.Value = MyButton.GlowingEffectOuterColor.B;
-            sldIndividualOuterGreen.Value = MyButton.GlowingEffectOuterColor.G;
-            sldIndividualOuterRed.Value = MyButton.GlowingEffectOuterColor.R;
-            sldIndividualInnerAlpha.Value = MyButton.GlowingEffectInnerColor.A;
-            sldIndividualInnerBlue.Value = MyButton.GlowingEffectInnerColor.B;
-            sldIndividualInnerGreen.Value = MyButton.GlowingEffectInnerColor.G;
-            sldIndividualInnerRed.Value = MyButton.GlowingEffectInnerColor.R;
+            sldIndividualRadius.Value = webFishEyeButton.GlowingEffectRadius;
+            sldIndividualOuterAlpha.Value = webFishEyeButton.GlowingEffectOuterColor.A;
+            sldIndividualOuterBlue.Value = webFishEyeButton.GlowingEffectOuterColor.B;
+            sldIndividualOuterGreen.Value = webFishEyeButton.GlowingEffectOuterColor.G;
+            sldIndividualOuterRed.Value = webFishEyeButton.GlowingEffectOuterColor.R;
+            sldIndividualInnerAlpha.Value = webFishEyeButton.GlowingEffectInnerColor.A;
+            sldIndividualInnerBlue.Value = webFishEyeButton.GlowingEffectInnerColor.B;
+            sldIndividualInnerGreen.Value = webFishEyeButton.GlowingEffectInnerColor.G;
+            sldIndividualInnerRed.Value = webFishEyeButton.GlowingEffectInnerColor.R;
         }
 
         /// <summary>
@@ -141,21 +141,21 @@ namespace Sirius2.WebFishEye
         /// </summary>
         public void OnReset(Classes.ISample sample)
         {
-            WebFishEye MyObject;
-            WebFishEyeButton MyButton;
+            WebFishEye webFishEye;
+            WebFishEyeButton webFishEyeButton;
 
-            MyObject = sample.GetMainControlObject() as WebFishEye;
-            MyButton = MyObject.Buttons[0];
-            MyObject.GlowingEffectEnabled = WebFishEyeBooleanValue.True;
-            MyObject.GlowingEffectRadius = 1.5;
+            webFishEye = sample.GetMainControlObject() as WebFishEye;
+            webFishEyeButton = webFishEye.Buttons[0];
+            webFishEye.GlowingEffectEnabled = WebFishEyeBooleanValue.True;
+            webFishEye.GlowingEffectRadius = 1.5;
             // Alpha 0 makes this outer colour fully transparent white.
-            MyObject.GlowingEffectOuterColor = Color.FromArgb(0, 255, 255, 255);
-            MyObject.GlowingEffectInnerColor = Color.FromArgb(255, 255, 255, 255);
-            MyButton.GlowingEffectEnabled = WebFishEyeBooleanValue.Empty;
-            MyButton.GlowingEffectRadius = -1;
-            MyButton.GlowingEffectOuterColor = Color.FromArgb(0, 0, 0, 0);
-            MyButton.GlowingEffectInnerColor = Color.FromArgb(0, 0, 0, 0);
-            MyObject.RefreshUIElement();
+            webFishEye.GlowingEffectOuterColor = Color.FromArgb(0, 255, 255, 255);
+            webFishEye.GlowingEffectInnerColor = Color.FromArgb(255, 255, 255, 255);
+            webFishEyeButton.GlowingEffectEnabled = WebFishEyeBooleanValue.Empty;
+            webFishEyeButton.GlowingEffectRadius = -1;
+            webFishEyeButton.GlowingEffectOuterColor = Color.FromArgb(0, 0, 0, 0);
+            webFishEyeButton.GlowingEffectInnerColor = Color.FromArgb(0, 0, 0, 0);
+            webFishEye.RefreshUIElement();
         }
     }
 }

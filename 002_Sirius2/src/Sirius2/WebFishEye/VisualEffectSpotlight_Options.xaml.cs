@@ -30,7 +30,7 @@ namespace Sirius2.WebFishEye
         /// </summary>
         public bool OnApply(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebFishEye objRef = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
 
             try
             {
@@ -38,16 +38,16 @@ namespace Sirius2.WebFishEye
                 // was.
                 if (rdoGlobalYes.IsChecked.Value)
                 {
-                    objRef.SpotlightEffectEnabled = WebFishEyeBooleanValue.True;
+                    webFishEye.SpotlightEffectEnabled = WebFishEyeBooleanValue.True;
                 }
                 else if (rdoGlobalNo.IsChecked.Value)
                 {
-                    objRef.SpotlightEffectEnabled = WebFishEyeBooleanValue.False;
+                    webFishEye.SpotlightEffectEnabled = WebFishEyeBooleanValue.False;
                 }
 
                 // The opacity is applied even when the spotlight is being turned off.
-                objRef.SpotlightEffectInitialOpacity = sldInitialOpacity.Value;
-                objRef.RefreshUIElement();
+                webFishEye.SpotlightEffectInitialOpacity = sldInitialOpacity.Value;
+                webFishEye.RefreshUIElement();
 
                 return true;
             }
@@ -61,10 +61,10 @@ namespace Sirius2.WebFishEye
 
         public void OnLoad(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebFishEye objRef = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
 
             // Checking the enabled state.
-            switch (objRef.SpotlightEffectEnabled)
+            switch (webFishEye.SpotlightEffectEnabled)
             {
                 case WebFishEyeBooleanValue.True:
                     rdoGlobalYes.IsChecked = true;
@@ -74,18 +74,18 @@ namespace Sirius2.WebFishEye
                     break;
             }
 
-            sldInitialOpacity.Value = objRef.SpotlightEffectInitialOpacity;
+            sldInitialOpacity.Value = webFishEye.SpotlightEffectInitialOpacity;
         }
 
         public void OnReset(ISample sample)
         {
-            NorroRa.Silverlight.WebAqua.WebFishEye objRef = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
+            NorroRa.Silverlight.WebAqua.WebFishEye webFishEye = sample.GetMainControlObject() as NorroRa.Silverlight.WebAqua.WebFishEye;
 
             // Global values.
-            objRef.SpotlightEffectEnabled = WebFishEyeBooleanValue.True;
+            webFishEye.SpotlightEffectEnabled = WebFishEyeBooleanValue.True;
             // Reset turns the spotlight on, with an initial opacity of 0.25.
-            objRef.SpotlightEffectInitialOpacity = 0.25;
-            objRef.RefreshUIElement();
+            webFishEye.SpotlightEffectInitialOpacity = 0.25;
+            webFishEye.RefreshUIElement();
         }
 
         #endregion

@@ -36,7 +36,7 @@ namespace Sirius2.WebFishEye
 				// Convert.ToInt16 rounds to the nearest even number, so 4.5 gives 4 and 5.5 gives
 				// 6. A value outside the Int16 range throws OverflowException, which the catch
 				// reports.
-				control.ZoomEffect = (Int32)Convert.ToInt16(this.sldZoomEffect.Value);
+				control.ZoomEffect = Convert.ToInt16(this.sldZoomEffect.Value);
 				control.CustomZoomBoundary = this.sldCustomBoundary.Value;
 
 				control.RefreshUIElement();
