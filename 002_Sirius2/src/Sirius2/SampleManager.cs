@@ -76,12 +76,12 @@ namespace Sirius2
             foreach (var component in list)
             {
                 // The path is built from the component's Folder, relative to the application.
-                var samples = XDocument.Load("Samples/" + component.Folder + "/Samples.xml");
+                var samplesDocument = XDocument.Load("Samples/" + component.Folder + "/Samples.xml");
 
                 // Name, DesktopImage, Type and the Description element are required. FeaturedName
                 // and Url fall back to "", and IsFeatured and HasOption to false. Newlines in
                 // Description are dropped, so "||" serves as the line-break marker.
-                var list2 = samples.Descendants("Sample").Select(sample => new Sample
+                component.Samples = samplesDocument.Descendants("Sample").Select(sample => new Sample
                     {
                         Name = sample.Attribute("Name").Value,
                         FeaturedName = GetString(sample.Attribute("FeaturedName")),
@@ -93,7 +93,6 @@ namespace Sirius2
                         Type = sample.Attribute("Type").Value,
                         OwnerComponent = component
                     }).ToList();
-                component.Samples = list2;
             }
 
             return list;
@@ -142,8 +141,7 @@ namespace Sirius2
             var resourceStream = Sirius.UI.Utility.GetResourceStream("Samples/" + sample.OwnerComponent.Name + "/" + sample.Url);
             using (var reader = new StreamReader(resourceStream))
             {
-                var content = reader.ReadToEnd();
-                sampleNavigator.XamlSource.Text = content;
+                sampleNavigator.XamlSource.Text = reader.ReadToEnd();
             }
         }
 

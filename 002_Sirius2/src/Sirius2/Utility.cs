@@ -14,9 +14,7 @@ namespace Sirius2
         /// </summary>
         public static void SetTimeout(EventHandler function, double timeout)
         {
-            UserControl _userControl = new UserControl();
-            AnimationManager.AnimateDouble(_userControl, "(UIElement.Opacity)", 1, 1, timeout, AnimationManager.SplineType.Even, function);
-            _userControl = null;
+            AnimationManager.AnimateDouble(new UserControl(), "(UIElement.Opacity)", 1, 1, timeout, AnimationManager.SplineType.Even, function);
         }
     }
 }

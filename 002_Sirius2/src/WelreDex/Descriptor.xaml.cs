@@ -43,8 +43,8 @@ namespace WelreDex
 
             Canvas.SetZIndex(rootPage.Options, 8);
 
-            Storyboard s = StoryboardManager.CreateDoubleAnimationStoryboard(rootPage.Options, "(UIElement.Opacity)", 0.4, 1);
-            s.Begin();
+            Storyboard storyboard = StoryboardManager.CreateDoubleAnimationStoryboard(rootPage.Options, "(UIElement.Opacity)", 0.4, 1);
+            storyboard.Begin();
         }
 
         #endregion

@@ -41,23 +41,23 @@ namespace WelreDex
 
         private void Icon_MouseLeftButtonUp(object sender, EventArgs e)
         {
-            Page p = Application.Current.RootVisual as Page;
-            Canvas.SetZIndex((UIElement)p.ComponentNavigator.Parent, 8);
-            Storyboard s = StoryboardManager.CreateDoubleAnimationStoryboard((UIElement)p.ComponentNavigator.Parent, "(UIElement.Opacity)", .4, 1);
-            s.Begin();
+            Page page = Application.Current.RootVisual as Page;
+            Canvas.SetZIndex((UIElement)page.ComponentNavigator.Parent, 8);
+            Storyboard storyboard = StoryboardManager.CreateDoubleAnimationStoryboard((UIElement)page.ComponentNavigator.Parent, "(UIElement.Opacity)", .4, 1);
+            storyboard.Begin();
         }
         private void Source_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             // Raise the viewer above the sample before fading it in to 0.8, not fully opaque.
             Canvas.SetZIndex(ViewSource, 8);
-            Storyboard s = StoryboardManager.CreateDoubleAnimationStoryboard(ViewSource, "(UIElement.Opacity)", .4, .8);
-            s.Begin();
+            Storyboard storyboard = StoryboardManager.CreateDoubleAnimationStoryboard(ViewSource, "(UIElement.Opacity)", .4, .8);
+            storyboard.Begin();
         }
         private void Close_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            Storyboard s = StoryboardManager.CreateDoubleAnimationStoryboard(ViewSource, "(UIElement.Opacity)", .4, 0);
-            s.Completed += new EventHandler(Storyboard_Completed);
-            s.Begin();
+            Storyboard storyboard = StoryboardManager.CreateDoubleAnimationStoryboard(ViewSource, "(UIElement.Opacity)", .4, 0);
+            storyboard.Completed += new EventHandler(Storyboard_Completed);
+            storyboard.Begin();
         }
         private void Storyboard_Completed(object sender, EventArgs e)
         {
@@ -68,9 +68,9 @@ namespace WelreDex
         }
         private void SampleList_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            Page p = Application.Current.RootVisual as Page;
-            p.ActiveSample = SampleList.SelectedItem as Sirius2.Sample;
-            SampleManager.LoadSample(this, p.ActiveSample);
+            Page page = Application.Current.RootVisual as Page;
+            page.ActiveSample = SampleList.SelectedItem as Sirius2.Sample;
+            SampleManager.LoadSample(this, page.ActiveSample);
         }
         private void Previous_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {

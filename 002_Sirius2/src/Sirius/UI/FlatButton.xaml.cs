@@ -25,7 +25,7 @@ namespace Sirius.UI
         {
             get
             {
-                return this.ImageElement.Source as ImageSource;
+                return this.ImageElement.Source;
             }
             set
             {
@@ -49,7 +49,7 @@ namespace Sirius.UI
                     }
                     else
                     {
-                        this.ImageElement.Source = value as ImageSource;
+                        this.ImageElement.Source = value;
                     }
                 }
             }

@@ -54,26 +54,26 @@ namespace Sirius.UI
             control.SetTextBox(Convert.ToString(args.NewValue));
         }
 
-        internal void SetTextBox(string _text)
+        internal void SetTextBox(string text)
         {
             int i = 0;
             // Each '|' starts a new line. For example, "One|Two" gives two runs with one line
             // break between them. Text with no '|' gives a single run.
-            string[] _subs = _text.Split(new char[] { '|' });
+            string[] lines = text.Split(new char[] { '|' });
             // Both blocks are cleared and refilled together so the shadow always matches the
             // visible text line for line.
             textBlock.Inlines.Clear();
             textShadow.Inlines.Clear();
-            foreach (string _sub in _subs)
+            foreach (string line in lines)
             {
                 Run newRun = new Run();
                 Run shadowRun = new Run();
-                newRun.Text = _sub;
-                shadowRun.Text = _sub;
+                newRun.Text = line;
+                shadowRun.Text = line;
                 textBlock.Inlines.Add(newRun);
                 textShadow.Inlines.Add(shadowRun);
                 // No break goes after the last piece, so the text never ends with a blank line.
-                if (i != _subs.Length - 1)
+                if (i != lines.Length - 1)
                 {
                     textBlock.Inlines.Add(new LineBreak());
                     textShadow.Inlines.Add(new LineBreak());
